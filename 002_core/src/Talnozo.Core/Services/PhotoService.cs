@@ -1,0 +1,130 @@
+using System.Collections.Concurrent;
+using Microsoft.Extensions.Logging;
+using PhotoSauce.MagicScaler;
+using PhotoSauce.MagicScaler.Transforms;
+using Talnozo.Core.Contracts.Services;
+using Talnozo.Model.PhotoModel;
+
+namespace Talnozo.Core.Services;
+
+public class PhotoService : IPhotoService {
+      #region Constructors ###################################################################
+
+    public PhotoService(ILogger<PhotoService> logger, ITaskWatcherService taskWatcherService) {
+        _logger = logger;
+        _taskWatcherService = taskWatcherService;
+    }
+
+      #endregion
+      #region Fields #########################################################################
+
+    private readonly ConcurrentDictionary<Photo, Task> _pendingTask = new();
+    private readonly SemaphoreSlim _semaphore = new(Environment.ProcessorCount*4);
+
+    private readonly ILogger<PhotoService> _logger;
+    private readonly ITaskWatcherService _taskWatcherService;
+
+    #endregion
+      #region Methods ########################################################################
+
+            public static Photo UpdatePhotoFromFileCore(Photo photo)
+            {
+                  if (!photo.File.Exists) {
+                        return null;
+                    }
+
+                  PhotoSauce.MagicScaler.CropScaleMode mode = photo.ThumbnailRezizeMode switch {
+                                                           PhotoResizeMode.ResizeCrop  => PhotoSauce.MagicScaler.CropScaleMode.Crop,
+                                                           PhotoResizeMode.ResizeShort => PhotoSauce.MagicScaler.CropScaleMode.Max,
+                                                           _                           => PhotoSauce.MagicScaler.CropScaleMode.Max
+                                                       };
+                  var initial_settings = new ProcessImageSettings {
+                                                                ResizeMode = mode
+                                                            };
+
+                  using var initialPipe = MagicImageProcessor.BuildPipeline(photo.FullName, initial_settings);
+                  photo.Size = new PhotoSize(initialPipe.PixelSource.Width, initialPipe.PixelSource.Height);
+
+                  initial_settings.Width = photo.IsThumbnailRotated ? photo.ThumbnailSize.Height : photo.ThumbnailSize.Width;
+                  initial_settings.Height = photo.IsThumbnailRotated ? photo.ThumbnailSize.Width : photo.ThumbnailSize.Height;
+              
+                  using var pipe = MagicImageProcessor.BuildPipeline(initialPipe.PixelSource, initial_settings);
+                  if (photo.IsThumbnailRotated)
+                  {
+                        Orientation orientation = photo.ThumbnailRotationMode switch {
+                                                                                     PhotoRotationMode.Normal            => Orientation.Normal,
+                                                                                     PhotoRotationMode.Rotate90          => Orientation.Rotate90,
+                                                                                     PhotoRotationMode.Rotate180         => Orientation.Rotate270,
+                                                                                     PhotoRotationMode.Rotate270         => Orientation.Rotate90,
+                                                                                     PhotoRotationMode.ImplicitRotate0   => Orientation.Rotate270,
+                                                                                     PhotoRotationMode.ImplicitRotate90  => Orientation.Rotate90,
+                                                                                     PhotoRotationMode.ImplicitRotate180 => Orientation.Rotate270,
+                                                                                     _ => Orientation.Normal,
+                                                                                 };
+
+                        pipe.AddTransform(new OrientationTransform(orientation));
+                  }
+
+                  using (var output = photo.ThumbnailFile.OpenWrite()) pipe.WriteOutput(output);
+                  
+                  using var fileStream = photo.ThumbnailFile.OpenRead();
+                  using var sourceBitmap = SkiaSharp.SKBitmap.Decode(fileStream);
+                  photo.IsBlackAndWrite = IsPhotoBlackAndWrite(sourceBitmap);
+
+                  return photo;
+            }
+
+            public async Task UpdatePhotoFromFile(Photo photo)
+            {
+                  if (_pendingTask.ContainsKey(photo)) {
+                        await _pendingTask[photo];
+                        return;
+                    }
+                  var task = new Task<Photo>(() => UpdatePhotoFromFileCore(photo), CancellationToken.None,
+                                             TaskCreationOptions.DenyChildAttach);
+                  _pendingTask.TryAdd(photo, task);
+
+                        _taskWatcherService.Add(task);
+                        await _semaphore.WaitAsync();
+
+                        task.Start(TaskScheduler.Default);
+                        try
+                        {
+
+                              await task;
+                        }
+                        catch (Exception e)
+                        {
+                              _logger.LogError(e, "A Photo thumbnail generation failed : {photo} ; {message}", photo.FullName, e.Message);
+                              throw;
+                        }
+                        finally
+                        {
+                              _semaphore.Release();
+                        }
+
+                        _pendingTask.TryRemove(photo, out _);
+            }
+
+            #endregion
+      #region Others #########################################################################
+
+              /// <summary>
+              /// Check if a <see cref="SkiaSharp.SKBitmap" /> is black an white
+              /// </summary>
+              /// <param name="bitmap">The input bitmap</param>
+              private static bool IsPhotoBlackAndWrite(SkiaSharp.SKBitmap bitmap)
+              {
+                      int firstX = bitmap.Width / 3;
+                      int firstY = bitmap.Height / 3;
+                      int lastX = firstX * 2;
+                      int lastY = firstY * 2;
+                      SkiaSharp.SKColor firstColor = bitmap.GetPixel(firstX, firstY);
+                      SkiaSharp.SKColor lastColor = bitmap.GetPixel(lastX, lastY);
+                      bool firstIsGray = firstColor.Red == firstColor.Green && firstColor.Green == firstColor.Blue;
+                      bool lastIsGray = lastColor.Red == lastColor.Green && lastColor.Green == lastColor.Blue;
+                      return firstIsGray & lastIsGray;
+              }
+
+              #endregion
+}
