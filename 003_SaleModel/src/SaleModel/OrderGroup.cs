@@ -44,12 +44,12 @@ public class OrderGroup : IIdentified
             if (this.Invoice is null)
             {
                 var orders = this.Orders;
-                if (orders.Any(o => o.State == OrderState.Tallied))
-                    return OrderGroupState.Tallied;
-                else if (orders.Any(o => o.State == OrderState.Filtered))
-                    return OrderGroupState.Filtered;
-                else if (orders.Any(o => o.State == OrderState.Printed))
-                    return OrderGroupState.Printed;
+                if (orders.Any(o => o.State == OrderState.ToFilter))
+                    return OrderGroupState.ToFilter;
+                else if (orders.Any(o => o.State == OrderState.ToPrint))
+                    return OrderGroupState.ToPrint;
+                else if (orders.Any(o => o.State == OrderState.ToCharge))
+                    return OrderGroupState.ToCharge;
                 else return OrderGroupState.None;
             }
             else

@@ -261,7 +261,7 @@ public class ArchiveService : IArchiveService
         else if (toUpdate != null)
         {
             var answer = await _dialogService.AskYesNoAsync("Archive Service", "Archive_Updatable_Choice", true);
-            if (answer == DialogServiceResponse.yes)
+            if (answer == DialogServiceResponse.Yes)
             {
                 copyToProcess = toCopy == null ? toUpdate : toCopy.Concat(toUpdate).ToList();
             }
@@ -273,7 +273,7 @@ public class ArchiveService : IArchiveService
         else if (toCopy != null && idenCopies != null)
         {
             var answer = await _dialogService.AskYesNoAsync("Archive Service", "Archive_Updatable_Choice", true);
-            if (answer == DialogServiceResponse.yes)
+            if (answer == DialogServiceResponse.Yes)
             {
                 copyToProcess = toCopy;
             }
@@ -350,7 +350,7 @@ public class ArchiveService : IArchiveService
         successFile.Create().Dispose();
 
         var updateRootFolder = await _dialogService.AskYesNoAsync("Shooting_Archive", "Archive_UpdateRootFolder", true);
-        if (updateRootFolder == DialogServiceResponse.yes)
+        if (updateRootFolder == DialogServiceResponse.Yes)
         {
             shooting.RootDirectory = archiveSubDirectory;
         }

@@ -267,9 +267,9 @@ public class DataService : IDataService {
                                                                       "DataService_Save_Question", true);
 
         return saveQuestionResponse switch {
-            DialogServiceResponse.yes  => QuitAction.SaveAndQuit,
-            DialogServiceResponse.no   => QuitAction.DontSaveAndQuit,
-            DialogServiceResponse.none => QuitAction.Cancel,
+            DialogServiceResponse.Yes  => QuitAction.SaveAndQuit,
+            DialogServiceResponse.No   => QuitAction.DontSaveAndQuit,
+            DialogServiceResponse.Cancel => QuitAction.Cancel,
             _                          => QuitAction.Cancel
         };
     }
@@ -283,7 +283,7 @@ public class DataService : IDataService {
     public async Task<bool> ConfirmAndRemoveItemAsync<T>(T item) {
         DialogServiceResponse response =
             await _dialogService.AskYesNoAsync("DataService_Delete_Title", "DataService_Delete_Question", true);
-        if (response == DialogServiceResponse.no) {
+        if (response == DialogServiceResponse.No) {
             return false;
         }
 
@@ -363,7 +363,7 @@ public class DataService : IDataService {
         // Check with the user
         if (await _dialogService
                    .AskYesNoCancelAsync("Settings_Database/Text", "Database_Migrate_Confirm", true) !=
-            DialogServiceResponse.yes) return;
+            DialogServiceResponse.Yes) return;
 
         // Do an automatic back up
         await BackupDatabaseCore("migration");
@@ -430,17 +430,15 @@ public class DataService : IDataService {
                 }
 
                 _logger.LogError(e, "Database save failed Entity update : {message}", e.Message);
-                await _dialogService.AskConfirmationAsync("DataService_Generic_Save", e.Message);
+                await _dialogService.InformAsync("DataService_Generic_Save", e.Message, true);
                 return false;
             }
             catch (SqliteException e) {
                 _logger.LogError(e, "Database save failed Sqlite : {message}", e.Message);
 
                 DialogServiceResponse response =
-                    await _dialogService.AskQuestionAsync("DataService_Generic_Save".GetLocalized(),
-                                                          "DataService_Save_Try".GetLocalized(e.SqliteErrorCode),
-                                                          closeButtonTextDefault: true, primaryButtonText: "", secondaryButtonText: "", closeButtonText: "", input: false);
-                if (response == DialogServiceResponse.cancel) {
+                    await _dialogService.AskYesNoCancelAsync("DataService_Generic_Save", "DataService_Save_Try", true);
+                if (response == DialogServiceResponse.Cancel) {
                     return false;
                 }
                 continue;
@@ -450,9 +448,8 @@ public class DataService : IDataService {
                 _logger.LogError(e, "Database save failed : {message}", e.Message);
 
                 DialogServiceResponse response =
-                    await _dialogService.AskYesNoAsync("DataService_Generic_Save".GetLocalized(),
-                                                       "DataService_Save_Try".GetLocalized(e.Message));
-                if (response == DialogServiceResponse.no) {
+                    await _dialogService.AskYesNoAsync("DataService_Generic_Save", "DataService_Save_Try", true);
+                if (response == DialogServiceResponse.No) {
                     return false;
                 }
                 continue;

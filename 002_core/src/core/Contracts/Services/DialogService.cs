@@ -11,9 +11,9 @@ namespace Talnozo.Core.Contracts.Services
     /// </summary>
     public enum DialogServiceResponse
     {
-        none,
-        yes,
-        no
+        Cancel,
+        Yes,
+        No
     }
 
     /// <summary>

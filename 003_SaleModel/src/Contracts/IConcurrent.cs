@@ -1,0 +1,9 @@
+namespace Talnozo.Model.Contracts;
+
+/// <summary>
+/// Entity protected by an optimistic concurrency token
+/// </summary>
+public interface IConcurrent
+{
+    byte[]? Timestamp { get; set; }
+}

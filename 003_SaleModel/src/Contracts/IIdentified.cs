@@ -1,0 +1,9 @@
+namespace Talnozo.Model.Contracts;
+
+/// <summary>
+/// Entity identified by an integer key
+/// </summary>
+public interface IIdentified
+{
+    int Id { get; }
+}

@@ -1,0 +1,11 @@
+namespace Talnozo.Model.SaleModel;
+
+public enum OrderGroupState
+{
+    None,
+    ToFilter,
+    ToPrint,
+    ToCharge,
+    Charged,
+    Paid
+}

@@ -1,0 +1,7 @@
+namespace Talnozo.Model.SaleModel;
+
+public enum ProductType
+{
+    Student = 1,
+    Group = 2
+}
