@@ -1,0 +1,52 @@
+using Talnozo.Model.SaleModel;
+using Talnozo.Model.SchoolModel;
+
+namespace Talnozo.Tests.Model;
+
+public class CouponScanTests
+{
+    [Theory]
+    [InlineData("12-e-3.jpg", 12, typeof(Student), 3)]
+    [InlineData("7-c-1.png", 7, typeof(Group), 1)]
+    public void NewName_IsParsedAndRebuilt(string name, int id, Type type, int number)
+    {
+        var scan = new CouponScan(new FileInfo(name));
+        Assert.True(scan.IsParsed);
+        Assert.Equal((id, type, number), (scan.Id, scan.Type, scan.Number));
+        Assert.Equal(name, CouponScan.CreateCouponScanName(scan.Id, scan.Type, scan.Number, scan.Extension));
+    }
+
+    [Fact]
+    public void OldName_IsParsedAsStudent()
+    {
+        var scan = new CouponScan(new FileInfo("42-318--Dupont Jean-2-recto.jpg"));
+        Assert.True(scan.IsParsed);
+        Assert.Equal((42, typeof(Student), 2), (scan.Id, scan.Type, scan.Number));
+    }
+
+    [Fact]
+    public void UnknownName_IsNotParsed()
+    {
+        var scan = new CouponScan(new FileInfo("scan 0001.jpg"));
+        Assert.False(scan.IsParsed);
+        Assert.Equal("5-e-1", CouponScan.CreateCouponScanName(5, typeof(Student)));
+    }
+
+    [Fact]
+    public void ChangeFileFromProperties_MovesToFirstFreeName()
+    {
+        using var temp = new TempFolder();
+        var target = Directory.CreateDirectory(temp.Path("tally"));
+        File.WriteAllText(temp.Path("tally", "5-e-1.jpg"), "taken");
+        var source = temp.Path("scan 0001.jpg");
+        File.WriteAllText(source, "coupon");
+
+        var scan = new CouponScan(new FileInfo(source)) { Id = 5, Type = typeof(Student), Directory = target };
+        scan.ChangeFileFromProperties(false, true, null);
+
+        Assert.Equal(temp.Path("tally", "5-e-2.jpg"), scan.File!.FullName);
+        Assert.Equal("coupon", File.ReadAllText(scan.File.FullName));
+        Assert.Equal("taken", File.ReadAllText(temp.Path("tally", "5-e-1.jpg")));
+        Assert.False(File.Exists(source));
+    }
+}
