@@ -1,0 +1,9 @@
+namespace Talnozo.Contracts.ViewModels;
+
+/// <summary>
+/// View-model wrapping a model
+/// </summary>
+public interface IViewModel<T>
+{
+    T Model { get; }
+}
