@@ -76,4 +76,37 @@ namespace Talnozo.ViewModels
             set => SetModelProperty(Model.Description, value, (p, v) => p.Description = v);
         }
     }
+
+    public class ProductViewModel : ListDetailViewModelBase<Product>
+    {
+        public ProductViewModel(ILogger<ProductViewModel> logger, IDataService dataService) : base(logger, dataService)
+        {
+        }
+
+        protected override void CreateItem(TalnozoContext context)
+        {
+            Product product = new() { };
+            ProductItemViewModel productVM = new(product, this);
+            Items.Add(productVM);
+            Selected = productVM;
+
+            context.Products.Add(product);
+        }
+
+        protected override async Task LoadDataAsync(TalnozoContext context)
+        {
+            int? selectedId = Selected?.Id;
+            List<ProductItemViewModel> products = await context.Products.OrderBy(p => p.Order).Select(p => new ProductItemViewModel(p, this)).ToListAsync();
+            Items.Clear();
+            foreach (ProductItemViewModel pVm in products)
+            {
+                Items.Add(pVm);
+            }
+
+            if (selectedId is not null)
+            {
+                Selected = products.FirstOrDefault(vm => vm.Id == selectedId);
+            }
+        }
+    }
 }
