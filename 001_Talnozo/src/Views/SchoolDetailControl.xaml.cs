@@ -9,7 +9,7 @@ using Microsoft.UI.Xaml.Navigation;
 using Talnozo.ViewModels;
 using Windows.Foundation;
 using Windows.Foundation.Collections;
-using static Talnozo.Model.SchoolModel;
+using Talnozo.Model.SchoolModel;
 
 namespace Talnozo.Views
 {

@@ -255,7 +255,7 @@ public class StatisticViewModel : ListDetailViewModelBase<OrderGroup>
         if (IsMonthGrouped)
         {
             var query = from og in viewModels
-                        group og by og.Model.Shooting.ShootingDate.ToString("MMMM") into g
+                        group og by og.Model.Shooting.ShootingDate.ToString("MMMM yyyy") into g
                         select g.ToList();
             var groupedOrders = query.ToList();
 
