@@ -40,7 +40,7 @@ public class CouponScan
 
     }
 
-    public void ChangeFileFromProperties(bool replace, bool moveOriginalFile, Stream? sourceStream = null)
+    public void ChangeFileFromProperties(bool replace = false, bool moveOriginalFile = true, Stream? sourceStream = null)
     {
         if (this.File is null) return;
 

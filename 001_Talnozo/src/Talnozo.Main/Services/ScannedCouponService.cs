@@ -14,6 +14,7 @@ using Talnozo.Model.PhotoModel;
 using Talnozo.Model.SaleModel;
 using Talnozo.Model.SchoolModel;
 using Windows.System;
+using Group = Talnozo.Model.SchoolModel.Group;
 
 namespace Talnozo.Services;
 
@@ -89,7 +90,8 @@ public class ScannedCouponService : IScannedCouponService
         {
             await _dialogService.InformAsync(
                 nameof(ScannedCouponService),
-                "ScannedCouponService_ScanDirectory_Undefined");
+                "ScannedCouponService_ScanDirectory_Undefined",
+                true);
 
             return null;
         }
