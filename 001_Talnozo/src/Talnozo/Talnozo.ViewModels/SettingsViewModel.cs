@@ -178,13 +178,14 @@ public class SettingsViewModel : ObservableRecipient
         await this._dialogService.InformAsync("Database", "Database backup done", false);
     }
 
-    private bool CanMigrateDatabase() => this._dataService.State == DataServiceState.Connected;
+    private bool CanMigrateDatabase() => this._dataService.State == DataServiceState.DbNeedMigration;
 
     private bool CanResetDatabasePath() => !string.IsNullOrEmpty(this.DatabaseFilePath);
 
     private async Task CreateDatabase()
     {
         await this._dataService.CreateDatabaseAsync();
+        this.DatabaseFilePath = this._settingsService.GetLocal<string>("DatabasePath");
     }
 
     private void DataService_StateChanged(object? sender, EventArgs e)
@@ -243,7 +244,7 @@ public class SettingsViewModel : ObservableRecipient
     private async Task SelectDatabasePath()
     {
         var fileInfo = await _dialogService.OpenFileDialogAsync(
-                       filterExtensions: new List<string> { ".db", ".database", ".skopikdb", ".skdb" });
+                       extensions: new List<string> { ".db", ".database", ".skopikdb", ".skdb" });
         if (fileInfo != null)
         {
             _settingsService.SetLocal("DatabasePath", fileInfo.FullName);
