@@ -348,12 +348,14 @@ public partial class OrderGroupDetailsViewModel
         }
         catch (Exception ex)
         {
-            await _dialogService.InformAsync("OrderGroup_Folder/Text", ex.Message, true);
+            await _dialogService.InformAsync("OrderGroup_Folder/Text".GetLocalized(), ex.Message);
         }
     }
 
     private async Task ExportGlobalTallySheet()
     {
+        if (!IsProductionEnable) return;
+        OrderGroupProductionDirectory.Create();
         var toPrintExportPath = Path.Combine(OrderGroupProductionDirectory.FullName, "pointage.csv");
         await ExportTallySheet(OrderState.ToCharge, toPrintExportPath);
     }
@@ -601,8 +603,8 @@ public partial class OrderGroupDetailsViewModel
 
     private async Task ChangeOrderPhotoCollection()
     {
-        //retourner si pas order
-        if (CurrentOrderToTally == null) return;
+        //retourner si pas order (ou commande sans bon : pas de fichier à renommer)
+        if (string.IsNullOrEmpty(CurrentOrderToTally?.CouponFileName)) return;
 
         var couponFile = new FileInfo(Path.Combine(_scannedCouponService.GetShootingToTallyDirectory(Shooting).FullName, CurrentOrderToTally.Model.CouponFileName));
         CouponScan coupon = new(couponFile);
@@ -633,6 +635,7 @@ public partial class OrderGroupDetailsViewModel
     {
         //Mise en cache pour pouvoir corriger en cas d'erreur
         var orderToRemove = CurrentOrderToTally;
+        if (orderToRemove == null) return;
         if (await _dialogService.AskYesNoAsync("OrderGroup_Orders/Text", "OrderGroup_RemoveToTallyOrder_Confirm", true) != DialogServiceResponse.Yes)
         {
             return;

@@ -7,12 +7,12 @@ using Microsoft.UI.Xaml.Media;
 
 namespace Talnozo.Views;
 
-public sealed partial class OrderGroupDetailInvoiceControl
+public sealed partial class OrderGroupDetailInvoiceControl : UserControl
 {
     public static readonly DependencyProperty ViewModelProperty = DependencyProperty.Register(
         nameof(ViewModel),
         typeof(OrderGroupDetailsViewModel),
-        typeof(OrderGroupDetailGeneralControl),
+        typeof(OrderGroupDetailInvoiceControl),
         new PropertyMetadata(default(OrderGroupDetailsViewModel)));
 
     public OrderGroupDetailsViewModel ViewModel

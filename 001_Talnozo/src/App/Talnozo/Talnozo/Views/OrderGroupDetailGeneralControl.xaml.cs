@@ -7,7 +7,7 @@ using Button = Microsoft.UI.Xaml.Controls.Button;
 
 namespace Talnozo.Views;
 
-public sealed partial class OrderGroupDetailGeneralControl
+public sealed partial class OrderGroupDetailGeneralControl : UserControl
 {
     public static readonly DependencyProperty ViewModelProperty =
         DependencyProperty.Register(
