@@ -78,6 +78,10 @@ public partial class App : Application
                 services.AddTransient<ShellPage>();
                 services.AddTransient<SettingsViewModel>();
                 services.AddTransient<SettingsPage>();
+                services.AddTransient<OrderGroupViewModel>();
+                services.AddTransient<OrderGroupPage>();
+                services.AddTransient<OrderGroupDetailsViewModel>();
+                services.AddTransient<OrderGroupDetailPage>();
             })
             .Build();
 
