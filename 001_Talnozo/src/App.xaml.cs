@@ -78,6 +78,14 @@ public partial class App : Application
                 services.AddTransient<ShellPage>();
                 services.AddTransient<SettingsViewModel>();
                 services.AddTransient<SettingsPage>();
+                services.AddTransient<PhotographerViewModel>();
+                services.AddTransient<PhotographerPage>();
+                services.AddTransient<ProductViewModel>();
+                services.AddTransient<ProductPage>();
+                services.AddTransient<SchoolViewModel>();
+                services.AddTransient<SchoolPage>();
+                services.AddTransient<StatisticViewModel>();
+                services.AddTransient<StatisticPage>();
                 services.AddTransient<OrderGroupViewModel>();
                 services.AddTransient<OrderGroupPage>();
                 services.AddTransient<OrderGroupDetailsViewModel>();
