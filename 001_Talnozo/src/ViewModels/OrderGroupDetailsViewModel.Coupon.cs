@@ -354,8 +354,6 @@ public partial class OrderGroupDetailsViewModel
 
     private async Task ExportGlobalTallySheet()
     {
-        if (!IsProductionEnable) return;
-        OrderGroupProductionDirectory.Create();
         var toPrintExportPath = Path.Combine(OrderGroupProductionDirectory.FullName, "pointage.csv");
         await ExportTallySheet(OrderState.ToCharge, toPrintExportPath);
     }
@@ -603,8 +601,8 @@ public partial class OrderGroupDetailsViewModel
 
     private async Task ChangeOrderPhotoCollection()
     {
-        //retourner si pas order (ou commande sans bon : pas de fichier à renommer)
-        if (string.IsNullOrEmpty(CurrentOrderToTally?.CouponFileName)) return;
+        //retourner si pas order
+        if (CurrentOrderToTally == null) return;
 
         var couponFile = new FileInfo(Path.Combine(_scannedCouponService.GetShootingToTallyDirectory(Shooting).FullName, CurrentOrderToTally.Model.CouponFileName));
         CouponScan coupon = new(couponFile);
@@ -635,7 +633,6 @@ public partial class OrderGroupDetailsViewModel
     {
         //Mise en cache pour pouvoir corriger en cas d'erreur
         var orderToRemove = CurrentOrderToTally;
-        if (orderToRemove == null) return;
         if (await _dialogService.AskYesNoAsync("OrderGroup_Orders/Text", "OrderGroup_RemoveToTallyOrder_Confirm", true) != DialogServiceResponse.Yes)
         {
             return;
