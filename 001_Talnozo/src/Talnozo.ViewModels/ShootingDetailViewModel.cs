@@ -81,6 +81,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
     _dialogService = dialogService;
     _pdfService = pdfService;
     _archiveService = archiveService;
+    Model = new Shooting();
 
     ConfigureAdvancedCollectionView();
   }
@@ -183,13 +184,14 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
     {
       SelectedGroup.SelectedStudent = SelectedGroup.Students.FirstOrDefault();
     }
+    OnPropertyChanged(string.Empty);
   }
 
   protected override async Task SaveAsync()
   {
     if (School is null)
     {
-      await _dialogService.InformAsync("Shell_Shooting/Content", "Shooting_Save_SchoolMissing");
+      await _dialogService.InformAsync("Shell_Shooting/Content", "Shooting_Save_SchoolMissing", true);
       return;
     }
 
@@ -348,7 +350,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
   {
     if ((Model.OfferLimitDate - DateTime.Today).Days < 7)
     {
-      if (await _dialogService.AskYesNoAsync("Shooting", "Limit_Date_Is_Less_1_week") == DialogServiceResponse.No)
+      if (await _dialogService.AskYesNoAsync("Shooting", "Limit_Date_Is_Less_1_week", true) == DialogServiceResponse.No)
       {
         return false;
       }
@@ -390,7 +392,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
 
     if (_archiveService.State != "ArchivePath_State_ok")
     {
-      await _dialogService.InformAsync("Shooting_Archive", _archiveService.State!);
+      await _dialogService.InformAsync("Shooting_Archive", _archiveService.State!, true);
 
       return;
     }
@@ -399,7 +401,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
     var message = "Shooting_Archive_Confirm".GetLocalized();
     message = $"{message}{Environment.NewLine}{destinationDirectory.FullName}";
 
-    var response = await _dialogService.AskYesNoAsync("Shooting_Archive", message);
+    var response = await _dialogService.AskYesNoAsync("Shooting_Archive", message, true);
 
     // Si l'utilisateur annule, on continue de préparer la session
     if (response != DialogServiceResponse.Yes)
@@ -418,7 +420,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
 
     catch (ArchiveServiceCopiesFailedException ex)
     {
-      var retour = await _dialogService.AskYesNoAsync("Shooting_Archive", ex.Message);
+      var retour = await _dialogService.AskYesNoAsync("Shooting_Archive", ex.Message, true);
       if (retour == DialogServiceResponse.Yes)
       {
         // Launch URL File Log
@@ -429,7 +431,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
 
     catch (Exception ex)
     {
-      await _dialogService.InformAsync("Shooting_Archive", ex.Message);
+      await _dialogService.InformAsync("Shooting_Archive", ex.Message, true);
     }
   }
 
@@ -514,7 +516,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
     {
       Shooting = Model
     };
-    var vm = await _dialogService.ContentDialogAsync<OrganizePhotoControl, OrganizePhotoViewModel>("Shooting_Organize", control, c => c.ViewModel);
+    var vm = await _dialogService.ContentDialogAsync<OrganizePhotoControl, OrganizePhotoViewModel>("Shooting_Organize", control, c => c.ViewModel, true);
 
     if (vm is null)
     {
@@ -668,7 +670,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
         Price = po.Price,
         Product = po.Product
       };
-      ProductOffers.Add(new ProductOfferViewModel(newPo));
+      ProductOffers.Add(ProductOfferViewModelFactory(newPo));
     });
   }
 
@@ -750,7 +752,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
       return;
     }
 
-    var ret = await _dialogService.AskYesNoAsync("Shooting_Panel_Offer/Header", "Save_Predef_Confirm");
+    var ret = await _dialogService.AskYesNoAsync("Shooting_Panel_Offer/Header", "Save_Predef_Confirm", true);
     if (ret != DialogServiceResponse.Yes)
     {
       return;
@@ -851,7 +853,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
       Group = SelectedGroup.Model
     };
 
-    var vm = await _dialogService.ContentDialogAsync<OrganizeStudentPhotoControl, OrganizeStudentPhotoViewModel>("Organize Photo", control, c => c.ViewModel, false);
+    var vm = await _dialogService.ContentDialogAsync<OrganizeStudentPhotoControl, OrganizeStudentPhotoViewModel>("Shooting_Organize", control, c => c.ViewModel, true);
     if (vm is null)
     {
       return;

@@ -14,10 +14,11 @@ using Microsoft.UI.Xaml;
 
 using Talnozo.Contracts.ViewModels;
 using Talnozo.Core.Contracts.Services;
-using Talnozo.Core.Models;
 using Talnozo.Helpers;
 using Talnozo.Model.PhotoModel;
 using Talnozo.Model.SchoolModel;
+
+using Group = Talnozo.Model.SchoolModel.Group;
 
 namespace Talnozo.ViewModels
 {

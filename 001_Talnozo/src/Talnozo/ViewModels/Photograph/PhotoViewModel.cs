@@ -81,7 +81,15 @@ namespace Talnozo.ViewModels
 
         public async void GenerateThumb()
         {
-            await (_thumbnailTask ??= _photoService.UpdatePhotoFromFile(Model));
+            try
+            {
+                await (_thumbnailTask ??= _photoService.UpdatePhotoFromFile(Model));
+            }
+            catch (Exception)
+            {
+                // déjà journalisé par le PhotoService ; la photo reste sans miniature
+                return;
+            }
             OnPropertyChanged(nameof(Thumbnail));
         }
 
