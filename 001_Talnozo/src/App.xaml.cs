@@ -86,6 +86,12 @@ public partial class App : Application
                 services.AddTransient<SchoolPage>();
                 services.AddTransient<StatisticViewModel>();
                 services.AddTransient<StatisticPage>();
+                services.AddTransient<ShootingViewModel>();
+                services.AddTransient<ShootingPage>();
+                services.AddTransient<ShootingDetailViewModel>();
+                services.AddTransient<ShootingDetailPage>();
+                services.AddTransient<OrganizePhotoViewModel>();
+                services.AddTransient<OrganizeStudentPhotoViewModel>();
                 services.AddTransient<OrderGroupViewModel>();
                 services.AddTransient<OrderGroupPage>();
                 services.AddTransient<OrderGroupDetailsViewModel>();

@@ -21,6 +21,8 @@ public class PageService : IPageService
         Configure<ProductViewModel, ProductPage>();
         Configure<SchoolViewModel, SchoolPage>();
         Configure<StatisticViewModel, StatisticPage>();
+        Configure<ShootingViewModel, ShootingPage>();
+        Configure<ShootingDetailViewModel, ShootingDetailPage>();
         Configure<OrderGroupViewModel, OrderGroupPage>();
         Configure<OrderGroupDetailsViewModel, OrderGroupDetailPage>();
     }
