@@ -59,12 +59,15 @@ public class PhotoService : IPhotoService {
                                                                                      PhotoRotationMode.ImplicitRotate0   => Orientation.Rotate270,
                                                                                      PhotoRotationMode.ImplicitRotate90  => Orientation.Rotate90,
                                                                                      PhotoRotationMode.ImplicitRotate180 => Orientation.Rotate270,
+                                                                                     PhotoRotationMode.RotateAdapt or PhotoRotationMode.ForceVertical or PhotoRotationMode.ForceHorizontal => Orientation.Rotate90,
+                                                                                     PhotoRotationMode.AntiRotateAdapt or PhotoRotationMode.AntiForceVertical or PhotoRotationMode.AntiForceHorizontal => Orientation.Rotate270,
                                                                                      _ => Orientation.Normal,
                                                                                  };
 
                         pipe.AddTransform(new OrientationTransform(orientation));
                   }
 
+                  photo.ThumbnailFile.Directory.Create();
                   using (var output = photo.ThumbnailFile.OpenWrite()) pipe.WriteOutput(output);
                   
                   using var fileStream = photo.ThumbnailFile.OpenRead();
