@@ -93,7 +93,7 @@ public class DataService : IDataService {
         }
 
         try {
-            await CreateDbContextAsync();
+            await (await CreateDbContextAsync()).Database.ExecuteSqlRawAsync("SELECT count(*) FROM sqlite_master");
         } catch (SqliteException e) {
             _logger.LogError(e, "Connection to dabase failed with Sqlite Exception : ({code}) {message}", e.SqliteErrorCode,
                              e.Message);
