@@ -72,6 +72,8 @@ public partial class App : Application
                 services.AddSingleton<INavigationService, NavigationService>();
                 services.AddSingleton<INavigationViewService, NavigationViewService>();
                 services.AddSingleton<IScannedCouponService, ScannedCouponService>();
+                services.AddSingleton<ICouponService, CouponService>();
+                services.AddSingleton<IInvoiceViewerService, InvoiceViewerService>();
 
                 // Views and view-models
                 services.AddTransient<ShellViewModel>();
