@@ -54,7 +54,6 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("TEXT");
 
                     b.Property<string>("Value")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.HasKey("Key");
@@ -90,8 +89,6 @@ namespace Talnozo.Core.Migrations
 
                     b.ComplexProperty(typeof(Dictionary<string, object>), "Size", "Talnozo.Model.PhotoModel.Photo.Size#PhotoSize", b1 =>
                         {
-                            b1.IsRequired();
-
                             b1.Property<int>("Height")
                                 .HasColumnType("INTEGER");
 
@@ -101,8 +98,6 @@ namespace Talnozo.Core.Migrations
 
                     b.ComplexProperty(typeof(Dictionary<string, object>), "ThumbnailTargetSize", "Talnozo.Model.PhotoModel.Photo.ThumbnailTargetSize#PhotoSize", b1 =>
                         {
-                            b1.IsRequired();
-
                             b1.Property<int>("Height")
                                 .HasColumnType("INTEGER");
 
@@ -129,7 +124,6 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("TEXT");
 
                     b.Property<string>("Name")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.HasKey("Id");
@@ -148,11 +142,9 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("INTEGER");
 
                     b.Property<string>("Name")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("ShortName")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.HasKey("Id");
@@ -273,7 +265,7 @@ namespace Talnozo.Core.Migrations
                     b.Property<int>("OrderGroupId")
                         .HasColumnType("INTEGER");
 
-                    b.Property<int>("PhotoCollectionId")
+                    b.Property<int?>("PhotoCollectionId")
                         .HasColumnType("INTEGER");
 
                     b.Property<int>("State")
@@ -352,15 +344,12 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("REAL");
 
                     b.Property<string>("Description")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("ExportRelativePath")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("Name")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<int>("Order")
@@ -383,7 +372,7 @@ namespace Talnozo.Core.Migrations
                         .ValueGeneratedOnAdd()
                         .HasColumnType("INTEGER");
 
-                    b.Property<int>("OfferId")
+                    b.Property<int?>("OfferId")
                         .HasColumnType("INTEGER");
 
                     b.Property<double>("Price")
@@ -413,18 +402,15 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("INTEGER");
 
                     b.Property<string>("Address")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("BillingName")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("CheckReceiver")
                         .HasColumnType("TEXT");
 
                     b.Property<string>("City")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("Comment")
@@ -434,11 +420,9 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("TEXT");
 
                     b.Property<string>("Name")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("PostalCode")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<byte[]>("Timestamp")
@@ -463,11 +447,9 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("INTEGER");
 
                     b.Property<string>("LongName")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("ShortName")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.HasKey("Id");
@@ -629,8 +611,7 @@ namespace Talnozo.Core.Migrations
                     b.HasOne("Talnozo.Model.PhotoModel.PhotoCollection", "PhotoCollection")
                         .WithMany()
                         .HasForeignKey("PhotoCollectionId")
-                        .OnDelete(DeleteBehavior.Restrict)
-                        .IsRequired();
+                        .OnDelete(DeleteBehavior.Restrict);
 
                     b.Navigation("OrderGroup");
 
@@ -678,8 +659,7 @@ namespace Talnozo.Core.Migrations
                     b.HasOne("Talnozo.Model.SaleModel.Offer", "Offer")
                         .WithMany("ProductOffers")
                         .HasForeignKey("OfferId")
-                        .OnDelete(DeleteBehavior.Cascade)
-                        .IsRequired();
+                        .OnDelete(DeleteBehavior.Cascade);
 
                     b.HasOne("Talnozo.Model.SaleModel.Product", "Product")
                         .WithMany("ProductOffers")

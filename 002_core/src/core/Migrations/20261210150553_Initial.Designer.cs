@@ -12,7 +12,7 @@ using Talnozo.Core.Contexts;
 namespace Talnozo.Core.Migrations
 {
     [DbContext(typeof(TalnozoContext))]
-    [Migration("20261210141559_Initial")]
+    [Migration("20261210150553_Initial")]
     partial class Initial
     {
         /// <inheritdoc />
@@ -57,7 +57,6 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("TEXT");
 
                     b.Property<string>("Value")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.HasKey("Key");
@@ -93,8 +92,6 @@ namespace Talnozo.Core.Migrations
 
                     b.ComplexProperty(typeof(Dictionary<string, object>), "Size", "Talnozo.Model.PhotoModel.Photo.Size#PhotoSize", b1 =>
                         {
-                            b1.IsRequired();
-
                             b1.Property<int>("Height")
                                 .HasColumnType("INTEGER");
 
@@ -104,8 +101,6 @@ namespace Talnozo.Core.Migrations
 
                     b.ComplexProperty(typeof(Dictionary<string, object>), "ThumbnailTargetSize", "Talnozo.Model.PhotoModel.Photo.ThumbnailTargetSize#PhotoSize", b1 =>
                         {
-                            b1.IsRequired();
-
                             b1.Property<int>("Height")
                                 .HasColumnType("INTEGER");
 
@@ -132,7 +127,6 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("TEXT");
 
                     b.Property<string>("Name")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.HasKey("Id");
@@ -151,11 +145,9 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("INTEGER");
 
                     b.Property<string>("Name")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("ShortName")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.HasKey("Id");
@@ -276,7 +268,7 @@ namespace Talnozo.Core.Migrations
                     b.Property<int>("OrderGroupId")
                         .HasColumnType("INTEGER");
 
-                    b.Property<int>("PhotoCollectionId")
+                    b.Property<int?>("PhotoCollectionId")
                         .HasColumnType("INTEGER");
 
                     b.Property<int>("State")
@@ -355,15 +347,12 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("REAL");
 
                     b.Property<string>("Description")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("ExportRelativePath")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("Name")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<int>("Order")
@@ -386,7 +375,7 @@ namespace Talnozo.Core.Migrations
                         .ValueGeneratedOnAdd()
                         .HasColumnType("INTEGER");
 
-                    b.Property<int>("OfferId")
+                    b.Property<int?>("OfferId")
                         .HasColumnType("INTEGER");
 
                     b.Property<double>("Price")
@@ -416,18 +405,15 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("INTEGER");
 
                     b.Property<string>("Address")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("BillingName")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("CheckReceiver")
                         .HasColumnType("TEXT");
 
                     b.Property<string>("City")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("Comment")
@@ -437,11 +423,9 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("TEXT");
 
                     b.Property<string>("Name")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("PostalCode")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<byte[]>("Timestamp")
@@ -466,11 +450,9 @@ namespace Talnozo.Core.Migrations
                         .HasColumnType("INTEGER");
 
                     b.Property<string>("LongName")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.Property<string>("ShortName")
-                        .IsRequired()
                         .HasColumnType("TEXT");
 
                     b.HasKey("Id");
@@ -632,8 +614,7 @@ namespace Talnozo.Core.Migrations
                     b.HasOne("Talnozo.Model.PhotoModel.PhotoCollection", "PhotoCollection")
                         .WithMany()
                         .HasForeignKey("PhotoCollectionId")
-                        .OnDelete(DeleteBehavior.Restrict)
-                        .IsRequired();
+                        .OnDelete(DeleteBehavior.Restrict);
 
                     b.Navigation("OrderGroup");
 
@@ -681,8 +662,7 @@ namespace Talnozo.Core.Migrations
                     b.HasOne("Talnozo.Model.SaleModel.Offer", "Offer")
                         .WithMany("ProductOffers")
                         .HasForeignKey("OfferId")
-                        .OnDelete(DeleteBehavior.Cascade)
-                        .IsRequired();
+                        .OnDelete(DeleteBehavior.Cascade);
 
                     b.HasOne("Talnozo.Model.SaleModel.Product", "Product")
                         .WithMany("ProductOffers")

@@ -18,7 +18,7 @@ namespace Talnozo.Core.Migrations
                 columns: table => new
                 {
                     Key = table.Column<string>(type: "TEXT", nullable: false),
-                    Value = table.Column<string>(type: "TEXT", nullable: false)
+                    Value = table.Column<string>(type: "TEXT", nullable: true)
                 },
                 constraints: table =>
                 {
@@ -45,8 +45,8 @@ namespace Talnozo.Core.Migrations
                 {
                     Id = table.Column<int>(type: "INTEGER", nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    Name = table.Column<string>(type: "TEXT", nullable: false),
-                    ShortName = table.Column<string>(type: "TEXT", nullable: false)
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    ShortName = table.Column<string>(type: "TEXT", nullable: true)
                 },
                 constraints: table =>
                 {
@@ -60,9 +60,9 @@ namespace Talnozo.Core.Migrations
                     Id = table.Column<int>(type: "INTEGER", nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
                     B2BPrice = table.Column<double>(type: "REAL", nullable: false),
-                    Description = table.Column<string>(type: "TEXT", nullable: false),
-                    ExportRelativePath = table.Column<string>(type: "TEXT", nullable: false),
-                    Name = table.Column<string>(type: "TEXT", nullable: false),
+                    Description = table.Column<string>(type: "TEXT", nullable: true),
+                    ExportRelativePath = table.Column<string>(type: "TEXT", nullable: true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
                     Order = table.Column<int>(type: "INTEGER", nullable: false),
                     SuggestedPrice = table.Column<double>(type: "REAL", nullable: false),
                     Type = table.Column<int>(type: "INTEGER", nullable: false)
@@ -78,8 +78,8 @@ namespace Talnozo.Core.Migrations
                 {
                     Id = table.Column<int>(type: "INTEGER", nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    ShortName = table.Column<string>(type: "TEXT", nullable: false),
-                    LongName = table.Column<string>(type: "TEXT", nullable: false)
+                    ShortName = table.Column<string>(type: "TEXT", nullable: true),
+                    LongName = table.Column<string>(type: "TEXT", nullable: true)
                 },
                 constraints: table =>
                 {
@@ -93,11 +93,11 @@ namespace Talnozo.Core.Migrations
                     Id = table.Column<int>(type: "INTEGER", nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
                     Timestamp = table.Column<byte[]>(type: "BLOB", rowVersion: true, nullable: true),
-                    BillingName = table.Column<string>(type: "TEXT", nullable: false),
-                    City = table.Column<string>(type: "TEXT", nullable: false),
-                    Name = table.Column<string>(type: "TEXT", nullable: false),
-                    Address = table.Column<string>(type: "TEXT", nullable: false),
-                    PostalCode = table.Column<string>(type: "TEXT", nullable: false),
+                    BillingName = table.Column<string>(type: "TEXT", nullable: true),
+                    City = table.Column<string>(type: "TEXT", nullable: true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Address = table.Column<string>(type: "TEXT", nullable: true),
+                    PostalCode = table.Column<string>(type: "TEXT", nullable: true),
                     TypeId = table.Column<int>(type: "INTEGER", nullable: true),
                     CheckReceiver = table.Column<string>(type: "TEXT", nullable: true),
                     Email = table.Column<string>(type: "TEXT", nullable: true),
@@ -161,7 +161,7 @@ namespace Talnozo.Core.Migrations
                 {
                     Id = table.Column<int>(type: "INTEGER", nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    Name = table.Column<string>(type: "TEXT", nullable: false),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
                     Discriminator = table.Column<string>(type: "TEXT", maxLength: 21, nullable: false),
                     ShootingId = table.Column<int>(type: "INTEGER", nullable: true),
                     GroupId = table.Column<int>(type: "INTEGER", nullable: true)
@@ -219,10 +219,10 @@ namespace Talnozo.Core.Migrations
                     ShootingId = table.Column<int>(type: "INTEGER", nullable: false),
                     ThumbnailRezizeMode = table.Column<int>(type: "INTEGER", nullable: false),
                     ThumbnailRotationMode = table.Column<int>(type: "INTEGER", nullable: false),
-                    Size_Height = table.Column<int>(type: "INTEGER", nullable: false),
-                    Size_Width = table.Column<int>(type: "INTEGER", nullable: false),
-                    ThumbnailTargetSize_Height = table.Column<int>(type: "INTEGER", nullable: false),
-                    ThumbnailTargetSize_Width = table.Column<int>(type: "INTEGER", nullable: false)
+                    Size_Height = table.Column<int>(type: "INTEGER", nullable: true),
+                    Size_Width = table.Column<int>(type: "INTEGER", nullable: true),
+                    ThumbnailTargetSize_Height = table.Column<int>(type: "INTEGER", nullable: true),
+                    ThumbnailTargetSize_Width = table.Column<int>(type: "INTEGER", nullable: true)
                 },
                 constraints: table =>
                 {
@@ -241,7 +241,7 @@ namespace Talnozo.Core.Migrations
                 {
                     Id = table.Column<int>(type: "INTEGER", nullable: false)
                         .Annotation("Sqlite:Autoincrement", true),
-                    OfferId = table.Column<int>(type: "INTEGER", nullable: false),
+                    OfferId = table.Column<int>(type: "INTEGER", nullable: true),
                     Price = table.Column<double>(type: "REAL", nullable: false),
                     ProductId = table.Column<int>(type: "INTEGER", nullable: false),
                     ShootingId = table.Column<int>(type: "INTEGER", nullable: true)
@@ -300,7 +300,7 @@ namespace Talnozo.Core.Migrations
                     Name = table.Column<string>(type: "TEXT", nullable: true),
                     Note = table.Column<string>(type: "TEXT", nullable: true),
                     OrderGroupId = table.Column<int>(type: "INTEGER", nullable: false),
-                    PhotoCollectionId = table.Column<int>(type: "INTEGER", nullable: false),
+                    PhotoCollectionId = table.Column<int>(type: "INTEGER", nullable: true),
                     State = table.Column<int>(type: "INTEGER", nullable: false)
                 },
                 constraints: table =>
