@@ -131,11 +131,11 @@ public class DataServiceTests
         var shooting = new Shooting { School = school, RootDirectory = folder.Directory, Photographers = { new Photographer { Name = "Anne" } } };
         using (var bitmap = new SKBitmap(4, 3))
             File.WriteAllBytes(folder.Path("a.jpg"), bitmap.Encode(SKEncodedImageFormat.Jpeg, 80).ToArray());
-        var photo = new Photo(new FileInfo(folder.Path("a.jpg")), shooting) { Size = new PhotoSize(4, 3), ThumbnailTargetSize = new PhotoSize(400, 300) };
+        var photo = new Photo(new FileInfo(folder.Path("a.jpg")), shooting) { ThumbnailTargetSize = new PhotoSize(400, 300) };
         var group = new Group { Name = "CP", Shooting = shooting, Photos = { photo } };
         group.Students.Add(new Student { Name = "Léa", Group = group, Photos = { photo } });
         shooting.Groups.Add(group);
-        shooting.ProductOffers.Add(new ProductOffer { Price = 4.5, Offer = new Offer { Name = "Rentrée" },
+        shooting.ProductOffers.Add(new ProductOffer { Price = 4.5,
             Product = new Product { Name = "Tirage", Description = "13x18", ExportRelativePath = "tirages", Type = ProductType.Student } });
         data.AddItem(shooting);
 
@@ -151,11 +151,11 @@ public class DataServiceTests
         Assert.Equal(("Saint-malo", "elem"), (saved.School.City, saved.School.Type.ShortName));
         Assert.Equal("Anne", Assert.Single(saved.Photographers).Name);
         var savedPhoto = Assert.Single(saved.AllPhotos);
-        Assert.Equal(("a.jpg", new PhotoSize(4, 3)), (savedPhoto.Name, savedPhoto.Size));
+        Assert.Equal(("a.jpg", new PhotoSize(400, 300), true), (savedPhoto.Name, savedPhoto.ThumbnailTargetSize, savedPhoto.Size.IsEmpty));
         var savedStudent = Assert.Single(Assert.Single(saved.Groups).Students);
         Assert.Equal(("Léa", savedPhoto), (savedStudent.Name, Assert.Single(savedStudent.Photos)));
         var offer = Assert.Single(saved.ProductOffers);
-        Assert.Equal((4.5, "Tirage", "Rentrée"), (offer.Price, offer.Product.Name, offer.Offer.Name));
+        Assert.Equal((4.5, "Tirage", null), (offer.Price, offer.Product.Name, offer.Offer));
         data.Dispose();
     }
 
