@@ -38,6 +38,22 @@ public class ShortUidServiceTests
     }
 
     [Fact]
+    public async Task MadeBeforeTheDatabaseIsReady_StoresItsSaltsOnceItIs()
+    {
+        using var temp = new TempFolder();
+        var dialogs = new FakeDialogService();
+        var settings = new FakeSettingsService();
+        var service = new ShortUidService(await TestDatabase.StartAsync(settings, dialogs, DataServiceState.ErrorNoConnectionPath));
+        var path = temp.Path("talnozo.db");
+        await TestDatabase.CreateMigratedAsync(path);
+        Directory.CreateDirectory(temp.Path("talnozo-backups"));
+
+        settings.SetLocal("DatabasePath", path);
+
+        await Poll.UntilAsync(() => Salts(path).Count == 2, "both salts stored");
+    }
+
+    [Fact]
     public async Task DecodeShortUid_AlteredCheckCharacters_Throws()
     {
         using var temp = new TempFolder();

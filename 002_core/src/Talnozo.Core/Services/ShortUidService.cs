@@ -17,6 +17,7 @@ namespace Talnozo.Core.Services;
                _dataService = dataService;
                if (dataService.IsReady)
                      InitSalts();
+               dataService.StateChanged += async (s, e) => { if (dataService.IsReady) await InitSalts(); };
          }
 
          #endregion
