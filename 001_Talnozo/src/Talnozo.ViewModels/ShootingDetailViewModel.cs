@@ -853,7 +853,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
       Group = SelectedGroup.Model
     };
 
-    var vm = await _dialogService.ContentDialogAsync<OrganizeStudentPhotoControl, OrganizeStudentPhotoViewModel>("Shooting_Organize", control, c => c.ViewModel, true);
+    var vm = await _dialogService.ContentDialogAsync<OrganizeStudentPhotoControl, OrganizeStudentPhotoViewModel>("Organize Photo", control, c => c.ViewModel, false);
     if (vm is null)
     {
       return;

@@ -39,6 +39,7 @@ public partial class OrderGroupDetailsViewModel : DetailViewModelBase<OrderGroup
         _taskWatcherService = taskWatcherService;
         _settingsService = settingsService;
         _invoiceViewerService = invoiceViewerService;
+        Model = new();
         Orders.CollectionChanged += Orders_CollectionChanged;
     }
 

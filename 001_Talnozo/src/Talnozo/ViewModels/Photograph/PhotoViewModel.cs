@@ -81,15 +81,7 @@ namespace Talnozo.ViewModels
 
         public async void GenerateThumb()
         {
-            try
-            {
-                await (_thumbnailTask ??= _photoService.UpdatePhotoFromFile(Model));
-            }
-            catch (Exception)
-            {
-                // déjà journalisé par le PhotoService ; la photo reste sans miniature
-                return;
-            }
+            await (_thumbnailTask ??= _photoService.UpdatePhotoFromFile(Model));
             OnPropertyChanged(nameof(Thumbnail));
         }
 
