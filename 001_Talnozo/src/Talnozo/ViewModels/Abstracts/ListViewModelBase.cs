@@ -32,7 +32,6 @@ public abstract class ListViewModelBase<TModel, TDetailViewModel> : ObservableRe
         _logger = logger;
         _navigationService = navigationService;
         _dataService = dataService;
-        _dataService.StateChanged += async (s, e) => await LoadDataAsyncCore();
     }
 
     public ObservableCollection<TDetailViewModel> Items { get; } = new();
@@ -45,9 +44,16 @@ public abstract class ListViewModelBase<TModel, TDetailViewModel> : ObservableRe
 
     public void OnItemClick(TDetailViewModel item) => NavigateToDetail(item.Model.Id);
 
-    public async void OnNavigatedTo(object parameter) => await LoadDataAsyncCore();
+    public async void OnNavigatedTo(object parameter)
+    {
+        _dataService.StateChanged -= OnDataServiceStateChanged;
+        _dataService.StateChanged += OnDataServiceStateChanged;
+        await LoadDataAsyncCore();
+    }
 
-    public void OnNavigatedFrom() { }
+    public void OnNavigatedFrom() => _dataService.StateChanged -= OnDataServiceStateChanged;
+
+    private async void OnDataServiceStateChanged(object? sender, EventArgs e) => await LoadDataAsyncCore();
 
     private void NavigateToDetail(int id) => _navigationService.NavigateTo(typeof(TDetailViewModel).FullName!, id);
 
