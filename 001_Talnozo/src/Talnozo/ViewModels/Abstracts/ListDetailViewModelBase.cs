@@ -97,14 +97,7 @@ public abstract class ListDetailViewModelBase<T> : ObservableRecipient, INavigat
     private async Task LoadDataAsyncCore()
     {
         if (!_dataService.IsReady) return;
-        try
-        {
-            _context = await _dataService.CreateDbContextAsync();
-            await LoadDataAsync(_context);
-        }
-        catch (Exception e)
-        {
-            _logger.LogError(e, "Loading the list failed : {message}", e.Message);
-        }
+        _context = await _dataService.CreateDbContextAsync();
+        await LoadDataAsync(_context);
     }
 }

@@ -60,13 +60,6 @@ public abstract class ListViewModelBase<TModel, TDetailViewModel> : ObservableRe
     private async Task LoadDataAsyncCore()
     {
         if (!_dataService.IsReady) return;
-        try
-        {
-            await LoadDataAsync(await _dataService.CreateDbContextAsync());
-        }
-        catch (Exception e)
-        {
-            _logger.LogError(e, "Loading the list failed : {message}", e.Message);
-        }
+        await LoadDataAsync(await _dataService.CreateDbContextAsync());
     }
 }

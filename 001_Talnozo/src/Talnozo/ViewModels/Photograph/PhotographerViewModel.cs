@@ -53,7 +53,7 @@ namespace Talnozo.ViewModels
         protected override async Task LoadDataAsync(TalnozoContext context)
         {
             int? selectedId = Selected?.Id;
-            List<PhotographerItemViewModel> photographers = await context.Photographers.OrderBy(p => p.Name).Select(p => new PhotographerItemViewModel(p, this)).ToListAsync();
+            List<PhotographerItemViewModel> photographers = (await context.Photographers.OrderBy(p => p.Name).ToListAsync()).Select(p => new PhotographerItemViewModel(p, this)).ToList();
             Items.Clear();
             foreach (PhotographerItemViewModel pVm in photographers)
             {

@@ -96,7 +96,7 @@ namespace Talnozo.ViewModels
         protected override async Task LoadDataAsync(TalnozoContext context)
         {
             int? selectedId = Selected?.Id;
-            List<ProductItemViewModel> products = await context.Products.OrderBy(p => p.Order).Select(p => new ProductItemViewModel(p, this)).ToListAsync();
+            List<ProductItemViewModel> products = (await context.Products.OrderBy(p => p.Order).ToListAsync()).Select(p => new ProductItemViewModel(p, this)).ToList();
             Items.Clear();
             foreach (ProductItemViewModel pVm in products)
             {
