@@ -235,6 +235,7 @@ public class DataService : IDataService {
         try {
             await BackupDatabaseCore(name);
             _logger.LogInformation("Database backup SUCCESS : {name}", name);
+            if (State == DataServiceState.NeedBackUp) await Initialize();
         } catch (DbServiceInitException e) {
             _logger.LogError(e, "Database back up FAILED : {message}", e.Message);
             await _dialogService.InformAsync("Backup Failed", StateString, true);
@@ -438,7 +439,7 @@ public class DataService : IDataService {
 
                 DialogServiceResponse response =
                     await _dialogService.AskYesNoCancelAsync("DataService_Generic_Save", "DataService_Save_Try", true);
-                if (response == DialogServiceResponse.Cancel) {
+                if (response != DialogServiceResponse.Yes) {
                     return false;
                 }
                 continue;
