@@ -50,7 +50,7 @@ public partial class App : Application
             .ConfigureLogging(logging =>
             {
                 // Error log, opened from the settings page
-                var logFile = Path.Combine(ApplicationData.Current.LocalCacheFolder.Path, "Logs", "Talnozo-{Date}.log");
+                var logFile = Path.Combine(ApplicationData.Current.LocalCacheFolder.Path, "Talnozo-{Date}.log");
 #if SERILOG_FILE // defined by Talnozo.csproj, which references Serilog.Extensions.Logging.File (winui-check has not that package)
                 logging.AddFile(logFile);
 #endif
