@@ -51,9 +51,7 @@ public partial class App : Application
             {
                 // Error log, opened from the settings page
                 var logFile = Path.Combine(ApplicationData.Current.LocalCacheFolder.Path, "Talnozo-{Date}.log");
-#if SERILOG_FILE // defined by Talnozo.csproj, which references Serilog.Extensions.Logging.File (winui-check has not that package)
                 logging.AddFile(logFile);
-#endif
             })
             .ConfigureServices((context, services) =>
             {
@@ -79,25 +77,16 @@ public partial class App : Application
                 services.AddTransient<ShellViewModel>();
                 services.AddTransient<ShellPage>();
                 services.AddTransient<SettingsViewModel>();
-                services.AddTransient<SettingsPage>();
                 services.AddTransient<PhotographerViewModel>();
-                services.AddTransient<PhotographerPage>();
                 services.AddTransient<ProductViewModel>();
-                services.AddTransient<ProductPage>();
                 services.AddTransient<SchoolViewModel>();
-                services.AddTransient<SchoolPage>();
                 services.AddTransient<StatisticViewModel>();
-                services.AddTransient<StatisticPage>();
                 services.AddTransient<ShootingViewModel>();
-                services.AddTransient<ShootingPage>();
                 services.AddTransient<ShootingDetailViewModel>();
-                services.AddTransient<ShootingDetailPage>();
                 services.AddTransient<OrganizePhotoViewModel>();
                 services.AddTransient<OrganizeStudentPhotoViewModel>();
                 services.AddTransient<OrderGroupViewModel>();
-                services.AddTransient<OrderGroupPage>();
                 services.AddTransient<OrderGroupDetailsViewModel>();
-                services.AddTransient<OrderGroupDetailPage>();
             })
             .Build();
 

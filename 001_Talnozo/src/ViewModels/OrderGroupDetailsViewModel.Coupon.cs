@@ -348,7 +348,7 @@ public partial class OrderGroupDetailsViewModel
         }
         catch (Exception ex)
         {
-            await _dialogService.InformAsync("OrderGroup_Folder/Text".GetLocalized(), ex.Message);
+            await _dialogService.InformAsync("OrderGroup_Folder/Text", ex.Message, true);
         }
     }
 

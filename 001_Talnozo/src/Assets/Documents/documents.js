@@ -10,12 +10,11 @@ function h(tag, attributes, ...children) {
   return element;
 }
 
-// Once every image has loaded (or failed), marks the page rendered and tells the app's WebView2
+// Once every image has loaded (or failed), tells the app's WebView2
 function notifyWhenRendered() {
   const pending = Array.from(document.images).filter(i => !i.complete)
     .map(i => new Promise(done => { i.addEventListener('load', done); i.addEventListener('error', done); }));
   Promise.all(pending).then(() => {
-    document.body.dataset.rendered = 'true';
     if (window.chrome && window.chrome.webview) {
       window.chrome.webview.postMessage('rendered');
     }

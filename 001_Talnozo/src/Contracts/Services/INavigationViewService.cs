@@ -7,13 +7,9 @@ namespace Talnozo.Contracts.Services;
 /// </summary>
 public interface INavigationViewService
 {
-    IList<object>? MenuItems { get; }
-
     object? SettingsItem { get; }
 
     void Initialize(NavigationView navigationView);
-
-    void UnregisterEvents();
 
     NavigationViewItem? GetSelectedItem(Type pageType);
 }

@@ -17,8 +17,6 @@ public class NavigationViewService : INavigationViewService
     private readonly IPageService _pageService;
     private NavigationView? _navigationView;
 
-    public IList<object>? MenuItems => _navigationView?.MenuItems;
-
     public object? SettingsItem => _navigationView?.SettingsItem;
 
     public NavigationViewService(INavigationService navigationService, IPageService pageService)
@@ -33,15 +31,6 @@ public class NavigationViewService : INavigationViewService
         _navigationView = navigationView;
         _navigationView.BackRequested += OnBackRequested;
         _navigationView.ItemInvoked += OnItemInvoked;
-    }
-
-    public void UnregisterEvents()
-    {
-        if (_navigationView != null)
-        {
-            _navigationView.BackRequested -= OnBackRequested;
-            _navigationView.ItemInvoked -= OnItemInvoked;
-        }
     }
 
     public NavigationViewItem? GetSelectedItem(Type pageType)
