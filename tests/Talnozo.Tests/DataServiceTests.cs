@@ -163,6 +163,22 @@ public class DataServiceTests
         data.Dispose();
     }
 
+    [Fact]
+    public async Task SaveData_DatabaseUnreachable_RetriesOnOuiStopsOnNon()
+    {
+        var folder = new TempFolder();
+        var (data, _) = await TestDatabase.CreateReadyAsync(folder, _dialogs);
+        data.AddItem(new Photographer { Name = "Anne" });
+        folder.Dispose(); // the database's folder is gone: SQLite cannot open the file
+
+        _dialogs.Answers.Enqueue(DialogServiceResponse.Yes);
+        _dialogs.Answers.Enqueue(DialogServiceResponse.No);
+        Assert.False(await Task.Run(data.SaveDataAsync).WaitAsync(TimeSpan.FromSeconds(10))); // a loop that never stops times out
+
+        Assert.Equal([("DataService_Generic_Save", "DataService_Save_Try"), ("DataService_Generic_Save", "DataService_Save_Try")], _dialogs.Shown);
+        data.Dispose();
+    }
+
     [Theory]
     [InlineData(DialogServiceResponse.Yes)]
     [InlineData(DialogServiceResponse.No)]
