@@ -74,4 +74,19 @@ public class PhotoServiceTests
         Assert.False(photo.ThumbnailFile.Exists);
         Assert.False(photo.ThumbnailFile.Directory!.Exists);
     }
+
+    [Fact]
+    public async Task UpdatePhotoFromFile_FailedOnce_IsTriedAgain()
+    {
+        using var temp = new TempFolder();
+        File.WriteAllText(temp.Path("a.jpg"), "copie en cours");
+        var (photo, service) = Make(temp, new FileInfo(temp.Path("a.jpg")));
+        await Assert.ThrowsAsync<InvalidDataException>(() => service.UpdatePhotoFromFile(photo));
+
+        Jpeg(temp.Path("a.jpg"), 400, 300, Red, Blue);
+        await service.UpdatePhotoFromFile(photo);
+
+        Assert.Equal(new PhotoSize(400, 300), photo.Size);
+        Assert.True(photo.ThumbnailFile.Exists);
+    }
 }

@@ -1,3 +1,4 @@
+using Microsoft.Data.Sqlite;
 using Talnozo.Core.Contracts.Services;
 using Talnozo.Core.Services;
 
@@ -66,5 +67,18 @@ public class ShortUidServiceTests
 
         Assert.Equal(1234L, service.DecodeShortUid(code, UidType.Student));
         Assert.Throws<Exception>(() => service.DecodeShortUid(altered, UidType.Student));
+    }
+
+    [Fact]
+    public async Task SaltsNotLoaded_CodeShortUidFailsInsteadOfCodingWithoutSalt()
+    {
+        var temp = new TempFolder();
+        var (data, _) = await TestDatabase.CreateReadyAsync(temp, new FakeDialogService());
+        temp.Dispose(); // the database's folder is gone: loading the salts fails
+
+        var service = new ShortUidService(data);
+
+        Assert.ThrowsAny<SqliteException>(() => service.CodeShortUid(1234, UidType.Student));
+        data.Dispose();
     }
 }

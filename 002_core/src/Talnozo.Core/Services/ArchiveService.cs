@@ -374,7 +374,7 @@ public class ArchiveService : IArchiveService
                 {
                     _logger.LogError(e, "Archiving file failed : {file} ; {message}", copy.SourceFile, e.Message);
                     copy.Exception = e;
-                    copyErrors.Add(copy);
+                    lock (copyErrors) copyErrors.Add(copy);
                 }
             });
             tasks.Add(task);

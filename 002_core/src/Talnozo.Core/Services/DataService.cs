@@ -135,14 +135,14 @@ public class DataService : IDataService {
         var    databaseDir   = databaseFile.DirectoryName;
         var    backupFolder  = new DirectoryInfo(Path.Combine(databaseDir, databaseName + "-backups"));
         
-        if (!backupFolder.Exists) {
+        if (!backupFolder.Exists && !autoBackUp) {
             State = DataServiceState.NeedBackUp;
             throw new DbServiceInitException(State);
         }
 
         var pattern = new Regex("^" + Regex.Escape(databaseName) + @"-(\d{4})-(\d{2})-(\d{2})T");
 
-        if (!backupFolder.GetFiles()
+        if (!backupFolder.Exists || !backupFolder.GetFiles()
                          .Select(f => {
                               Match match = pattern.Match(f.Name);
                               if (!match.Success) return default;

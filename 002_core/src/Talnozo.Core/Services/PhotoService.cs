@@ -99,6 +99,7 @@ public class PhotoService : IPhotoService {
                         catch (Exception e)
                         {
                               _logger.LogError(e, "A Photo thumbnail generation failed : {photo} ; {message}", photo.FullName, e.Message);
+                              _pendingTask.TryRemove(photo, out _);
                               throw;
                         }
                         finally

@@ -16,14 +16,15 @@ namespace Talnozo.Core.Services;
          public ShortUidService(IDataService dataService) {
                _dataService = dataService;
                if (dataService.IsReady)
-                     InitSalts();
-               dataService.StateChanged += async (s, e) => { if (dataService.IsReady) await InitSalts(); };
+                     _initSalts = InitSalts();
+               dataService.StateChanged += async (s, e) => { if (dataService.IsReady) await (_initSalts = InitSalts()); };
          }
 
          #endregion
          #region Fields #########################################################################
 
          private readonly IDataService _dataService;
+         private Task _initSalts = Task.CompletedTask;
          private string _studentSalt;
          private static readonly string StudentSaltSettingKey = "StudentSalt";
          private string _groupSalt;
@@ -60,6 +61,7 @@ namespace Talnozo.Core.Services;
             }
 
               public string CodeShortUid(long id, UidType type) {
+                  _initSalts.GetAwaiter().GetResult(); // salts loaded, or the loading's failure
                   string salt = type switch {
                                                         UidType.Student => _studentSalt,
                                                         UidType.Group   => _groupSalt,
@@ -71,6 +73,7 @@ namespace Talnozo.Core.Services;
             }
 
               public long DecodeShortUid(string shortUid, UidType type) {
+            _initSalts.GetAwaiter().GetResult(); // salts loaded, or the loading's failure
             string salt = type switch {
                                               UidType.Student => _studentSalt,
                                               UidType.Group   => _groupSalt,

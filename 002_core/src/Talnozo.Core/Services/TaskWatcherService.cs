@@ -41,7 +41,7 @@ namespace Talnozo.Core.Services
 
         public async void Add(Task task)
         {
-            this.AllTasks.Add(task);
+            lock (this.AllTasks) this.AllTasks.Add(task);
             this.OnTaskCountChange();
             try
             {
@@ -50,11 +50,14 @@ namespace Talnozo.Core.Services
             catch (Exception) { }
             finally
             {
-                this.CompletedTasks.Add(task);
-                if (this.CompletedTasks.Count == this.AllTasks.Count)
+                lock (this.AllTasks)
                 {
-                    this.AllTasks.Clear();
-                    this.CompletedTasks.Clear();
+                    this.CompletedTasks.Add(task);
+                    if (this.CompletedTasks.Count == this.AllTasks.Count)
+                    {
+                        this.AllTasks.Clear();
+                        this.CompletedTasks.Clear();
+                    }
                 }
                 this.OnTaskCountChange();
             }   
@@ -62,7 +65,7 @@ namespace Talnozo.Core.Services
 
         public async void Add(Task task, bool isIndeterminate)
         {
-            IndeterminateTasks.Add(task);
+            lock (this.IndeterminateTasks) IndeterminateTasks.Add(task);
             this.Add(task);
             try
             {
@@ -71,7 +74,7 @@ namespace Talnozo.Core.Services
             catch (Exception) { }
             finally
             {
-                this.IndeterminateTasks.Remove(task);
+                lock (this.IndeterminateTasks) this.IndeterminateTasks.Remove(task);
             }
         }
 
