@@ -57,16 +57,18 @@ public class CouponScan
             }
             while (this.File.Exists);
         }
+        else this.File = new FileInfo(Path.Combine(Directory.FullName, CreateCouponScanName(Id, Type, Number, Extension)));
 
-        if (moveOriginalFile)
+        bool sameFile = this.File.FullName == originalFile.FullName;
+        if (moveOriginalFile && !(sameFile && sourceStream is null))
         {
             Stream fs = sourceStream ?? originalFile.OpenRead();
             this.File.Directory.Create();
-            using (var destStream = this.File.OpenWrite())
+            using (var destStream = this.File.Create())
             {
                 fs.CopyTo(destStream);
                 if (sourceStream is null) fs.Dispose();
-                originalFile.Delete();
+                if (!sameFile) originalFile.Delete();
             }
         }
     }

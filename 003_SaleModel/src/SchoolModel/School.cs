@@ -47,7 +47,8 @@ namespace Talnozo.Model.SchoolModel
                                 break;
                         }
 
-                    city = city[..1].ToUpper() + city[1..];
+                    if (city.Length > 0)
+                        city = city[..1].ToUpper() + city[1..];
                     _city = city;
                 }
             }

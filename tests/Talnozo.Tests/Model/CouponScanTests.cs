@@ -49,4 +49,21 @@ public class CouponScanTests
         Assert.Equal("taken", File.ReadAllText(temp.Path("tally", "5-e-1.jpg")));
         Assert.False(File.Exists(source));
     }
+
+    [Fact]
+    public void ChangeFileFromProperties_Replace_OverwritesTheNameOfItsNumber()
+    {
+        using var temp = new TempFolder();
+        var target = Directory.CreateDirectory(temp.Path("tally"));
+        File.WriteAllText(temp.Path("tally", "5-e-1.jpg"), "ancien coupon plus long");
+        var source = temp.Path("scan 0001.jpg");
+        File.WriteAllText(source, "coupon");
+
+        var scan = new CouponScan(new FileInfo(source)) { Id = 5, Type = typeof(Student), Directory = target };
+        scan.ChangeFileFromProperties(true, true, null);
+
+        Assert.Equal(temp.Path("tally", "5-e-1.jpg"), scan.File!.FullName);
+        Assert.Equal("coupon", File.ReadAllText(scan.File.FullName));
+        Assert.False(File.Exists(source));
+    }
 }

@@ -11,6 +11,7 @@ public class SchoolTests
     [InlineData("le mans", "Le mans", "Le mans")]
     [InlineData("la grande motte", "La grande-motte", "La grande motte")]
     [InlineData("les sables d'olonne", "Les sables-d'olonne", "Les sables d'olonne")]
+    [InlineData("   ", "", "")]
     public void City_IsNormalised(string input, string city, string normedCity)
     {
         var school = new School { City = input };
