@@ -231,7 +231,7 @@ public partial class OrderGroupDetailsViewModel
             //Log text
             FileInfo file = new(Path.Combine(preFilterDirectory.FullName, "Notes.txt"));
 
-            using var textStream = file.Open(FileMode.OpenOrCreate, FileAccess.Write, FileShare.Read);
+            using var textStream = file.Open(FileMode.Create, FileAccess.Write, FileShare.Read);
             using var logWriter = new StreamWriter(textStream);
             HashSet<string> processedFile = new();
 
@@ -245,7 +245,7 @@ public partial class OrderGroupDetailsViewModel
                     var photoExportPath = Path.Combine(bwDirectory.FullName, orderItem.PrefilterFileName);
                     if (processedFile.Contains(photoExportPath)) continue;
                     processedFile.Add(photoExportPath);
-                    var task = Task.Run(() => orderItem.Photo.File.CopyTo(photoExportPath));
+                    var task = Task.Run(() => orderItem.Photo.File.CopyTo(photoExportPath, true));
                     tasks.Add(task);
                     _taskWatcherService.Add(task);
                 }
@@ -318,7 +318,7 @@ public partial class OrderGroupDetailsViewModel
                 foreach (var orderItem in orderVm.Model.OrderItems)
                 {
                     //Récupérer le fichier
-                    var postFilterFile = postFilterFiles.FirstOrDefault(f => f.Name == orderItem.PrefilterFileName);
+                    var postFilterFile = postFilterFiles.FirstOrDefault(f => f.Name.ToLower() == orderItem.PrefilterFileName.ToLower());
 
                     DirectoryInfo bwDirectory = printDirectory.CreateSubdirectory(orderItem.Product.ExportRelativePath);
 
@@ -326,7 +326,7 @@ public partial class OrderGroupDetailsViewModel
                     for (int i = 0; i < orderItem.Quantity; i++)
                     {
                         var copyPhotoPath = Path.Combine(bwDirectory.FullName, $@"{Path.GetFileNameWithoutExtension(postFilterFile.Name)}-{orderVm.Model.Id}-{i + 1}{postFilterFile.Extension}");
-                        var task = Task.Run(() => postFilterFile.CopyTo(copyPhotoPath));
+                        var task = Task.Run(() => postFilterFile.CopyTo(copyPhotoPath, true));
                         _taskWatcherService.Add(task);
                         orderTasks.Add(task);
                     }
@@ -604,7 +604,8 @@ public partial class OrderGroupDetailsViewModel
         //retourner si pas order
         if (CurrentOrderToTally == null) return;
 
-        var couponFile = new FileInfo(Path.Combine(_scannedCouponService.GetShootingToTallyDirectory(Shooting).FullName, CurrentOrderToTally.Model.CouponFileName));
+        var couponFile = string.IsNullOrEmpty(CurrentOrderToTally.Model.CouponFileName) ? null
+            : new FileInfo(Path.Combine(_scannedCouponService.GetShootingToTallyDirectory(Shooting).FullName, CurrentOrderToTally.Model.CouponFileName));
         CouponScan coupon = new(couponFile);
 
         var content = new OrderWithoutCouponControl(new OrderWithoutCouponViewModel(Shooting, _dataService));
@@ -624,7 +625,7 @@ public partial class OrderGroupDetailsViewModel
         coupon.ChangeFileFromProperties(false);
 
         CurrentOrderToTally.PhotoCollection = resultStudent;
-        CurrentOrderToTally.CouponFileName = coupon.File.Name;
+        CurrentOrderToTally.CouponFileName = coupon.File?.Name;
 
         OnPropertyChanged(nameof(IsTallyValidable));
     }

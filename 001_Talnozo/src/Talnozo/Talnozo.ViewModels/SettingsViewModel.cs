@@ -215,6 +215,7 @@ public class SettingsViewModel : ObservableRecipient
 
     private async Task OpenDatabaseDirectory()
     {
+        if (string.IsNullOrEmpty(this.DatabaseFilePath)) return;
         StorageFile file = await StorageFile.GetFileFromPathAsync(this.DatabaseFilePath);
         var folder = await StorageFolder.GetFolderFromPathAsync(Path.GetDirectoryName(this.DatabaseFilePath));
         var options = new FolderLauncherOptions();

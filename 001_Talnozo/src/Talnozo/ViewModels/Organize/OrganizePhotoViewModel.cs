@@ -77,22 +77,22 @@ namespace Talnozo.ViewModels
 
         public static IList<IList<Photo>> FindSeries(IList<Photo> photos)
         {
-            SortedList<int, Photo> index = new SortedList<int, Photo>();
+            List<KeyValuePair<int, Photo>> index = new List<KeyValuePair<int, Photo>>();
             Regex regex = new Regex(@"^\D*(\d{3,})\D*", RegexOptions.Compiled);
 
             foreach (Photo p in photos)
             {
                 int i = int.Parse(regex.Match(p.Name).Groups[1].Value);
-                index.Add(i, p);
+                index.Add(new(i, p));
             }
 
             IList<IList<Photo>> res = new List<IList<Photo>>();
             IList<Photo> current = new List<Photo>();
 
             int compa = -2;
-            foreach ((int number, Photo photo) in index)
+            foreach ((int number, Photo photo) in index.OrderBy(e => e.Key))
             {
-                if (++compa == number)
+                if (number == compa || ++compa == number)
                 {
                     current.Add(photo);
                 }
