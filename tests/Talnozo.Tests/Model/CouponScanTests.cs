@@ -32,26 +32,10 @@ public class CouponScanTests
         Assert.Equal("5-e-1", CouponScan.CreateCouponScanName(5, typeof(Student)));
     }
 
-    [Fact]
-    public void ChangeFileFromProperties_MovesToFirstFreeName()
-    {
-        using var temp = new TempFolder();
-        var target = Directory.CreateDirectory(temp.Path("tally"));
-        File.WriteAllText(temp.Path("tally", "5-e-1.jpg"), "taken");
-        var source = temp.Path("scan 0001.jpg");
-        File.WriteAllText(source, "coupon");
-
-        var scan = new CouponScan(new FileInfo(source)) { Id = 5, Type = typeof(Student), Directory = target };
-        scan.ChangeFileFromProperties(false, true, null);
-
-        Assert.Equal(temp.Path("tally", "5-e-2.jpg"), scan.File!.FullName);
-        Assert.Equal("coupon", File.ReadAllText(scan.File.FullName));
-        Assert.Equal("taken", File.ReadAllText(temp.Path("tally", "5-e-1.jpg")));
-        Assert.False(File.Exists(source));
-    }
-
-    [Fact]
-    public void ChangeFileFromProperties_Replace_OverwritesTheNameOfItsNumber()
+    [Theory]
+    [InlineData(false, "5-e-2.jpg")] // the first free name
+    [InlineData(true, "5-e-1.jpg")]  // the name of its number, written over
+    public void ChangeFileFromProperties_MovesTheFile(bool replace, string expectedName)
     {
         using var temp = new TempFolder();
         var target = Directory.CreateDirectory(temp.Path("tally"));
@@ -60,10 +44,11 @@ public class CouponScanTests
         File.WriteAllText(source, "coupon");
 
         var scan = new CouponScan(new FileInfo(source)) { Id = 5, Type = typeof(Student), Directory = target };
-        scan.ChangeFileFromProperties(true, true, null);
+        scan.ChangeFileFromProperties(replace, true, null);
 
-        Assert.Equal(temp.Path("tally", "5-e-1.jpg"), scan.File!.FullName);
+        Assert.Equal(temp.Path("tally", expectedName), scan.File!.FullName);
         Assert.Equal("coupon", File.ReadAllText(scan.File.FullName));
+        Assert.Equal(replace ? "coupon" : "ancien coupon plus long", File.ReadAllText(temp.Path("tally", "5-e-1.jpg")));
         Assert.False(File.Exists(source));
     }
 }
