@@ -15,8 +15,7 @@ namespace Talnozo.Core.Contexts
             Directory.CreateDirectory(rootFolder);
             string sqliteDatabaseFilePath = Path.Combine(rootFolder, "TalnozoData.db");
             contextOptionBuilder.UseSqlite("Data Source = " + sqliteDatabaseFilePath + ";");
-            TalnozoContext talnozoContext = new((DbContextOptions)contextOptionBuilder.Options);
-            return talnozoContext;
+            return new(contextOptionBuilder.Options);
         }
     }
 }

@@ -3,13 +3,9 @@ using Talnozo.Model.PhotoModel;
 using Talnozo.Model.SchoolModel;
 using Talnozo.Model.SaleModel;
 using Microsoft.EntityFrameworkCore;
-using System.Linq.Expressions;
-using global::System.IO;
 
 namespace Talnozo.Core.Contexts
 {
-    internal class Dictionnary<T1, T2> { }
-
     public class TalnozoContext : DbContext
     {
 
@@ -72,7 +68,7 @@ namespace Talnozo.Core.Contexts
             modelBuilder.Entity<Shooting>()
                 .HasMany(shooting => shooting.Photographers)
                 .WithMany(photographer => photographer.Shootings)
-                .UsingEntity<Dictionnary<string, object>>(
+                .UsingEntity<Dictionary<string, object>>(
                     "PhotographerShooting",
                     j => j.HasOne<Photographer>().WithMany().OnDelete(DeleteBehavior.Restrict),
                     j => j.HasOne<Shooting>().WithMany().OnDelete(DeleteBehavior.Cascade));

@@ -1,4 +1,5 @@
 using Talnozo.Model.Contracts;
+using Talnozo.Model.PhotoModel;
 
 namespace Talnozo.Core.Helpers
 {
@@ -18,7 +19,7 @@ namespace Talnozo.Core.Helpers
         public int Id => _reference.Id;
         public string ObjectType => typeof(T).Name;
 
-        public static string RootFolderUrl(string fileName) => $"http://{RootFolder}/Resized_Photos/{fileName}";
+        public static string RootFolderUrl(string fileName) => $"http://{RootFolder}/{Shooting.ThumbnailDirectoryName}/{fileName}";
 
     }
 }

@@ -99,8 +99,8 @@ namespace Talnozo.Core.Helpers
         public string Uid => _reference!.ToString()!;
         public string ShootingDate => _reference!.OrderGroup!.Shooting!.ShootingDate.ToString("d");
         public List<InvoiceItemSerializer> Items => _reference!.Items.Select(i => new InvoiceItemSerializer(i)).ToList();
-        public string TotalAllTaxIncluded => _reference!.TotalAllTaxInclude.ToString("C");
-        public string TotalWithoutTax => _reference!.TotalWithouTax.ToString("C");
+        public string TotalAllTaxIncluded => _reference!.TotalAllTaxIncluded.ToString("C");
+        public string TotalWithoutTax => _reference!.TotalWithoutTax.ToString("C");
         public string TotalTax => _reference!.TaxAmount.ToString("C");
     }
 

@@ -27,7 +27,7 @@ public class ArchiveService : IArchiveService
         }
 
     }
-    public const string GlobalSettingString = "ArchivePath";
+    public const string ArchivePathSettingKey = "ArchivePath";
 
     private record struct FileCopy(FileInfo SourceFile, DirectoryInfo DestinationDirectory, IOException Exception = null)
     {
@@ -87,12 +87,12 @@ public class ArchiveService : IArchiveService
 
     public async Task SetConfigToDbAsync(DirectoryInfo directory)
     {
-        var _context = await _dataService.GetCurrentDbContextAsync();
-        var g = await (_context.GlobalSettings.FirstOrDefaultAsync(s => s.Key == GlobalSettingString));
+        var context = await _dataService.GetCurrentDbContextAsync();
+        var g = await context.GlobalSettings.FirstOrDefaultAsync(s => s.Key == ArchivePathSettingKey);
 
         if (g == null)
         {
-            _context.Add(new GlobalSetting(GlobalSettingString, directory.FullName));
+            context.Add(new GlobalSetting(ArchivePathSettingKey, directory.FullName));
         }
         else
         {
@@ -118,8 +118,8 @@ public class ArchiveService : IArchiveService
             await LoadConfigFromDbAsync();
         };
 
-        var _context = await _dataService.GetCurrentDbContextAsync();
-        var g = await (_context.GlobalSettings.FirstOrDefaultAsync(s => s.Key == GlobalSettingString));
+        var context = await _dataService.GetCurrentDbContextAsync();
+        var g = await context.GlobalSettings.FirstOrDefaultAsync(s => s.Key == ArchivePathSettingKey);
         if (g == null)
         {
             _archiveDirectory = null;
@@ -143,13 +143,13 @@ public class ArchiveService : IArchiveService
         logs.AppendLine("---");
         logs.AppendLine($"DATE: {DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss")}");
 
-        logs.AppendLine($"SUMMARY:");
-        o.ToList().ForEach(entry => logs.AppendLine($"    {entry.Key.ToString()}: {entry.Value.Count}"));
+        logs.AppendLine("SUMMARY:");
+        o.ToList().ForEach(entry => logs.AppendLine($"    {entry.Key}: {entry.Value.Count}"));
 
-        logs.AppendLine($"DETAILS:");
+        logs.AppendLine("DETAILS:");
         o.ToList().ForEach(entry =>
         {
-            logs.AppendLine($"  - {entry.Key.ToString()}:");
+            logs.AppendLine($"  - {entry.Key}:");
             entry.Value.ForEach(copy =>
             {
                 logs.AppendLine($"      - NAME: {copy.SourceFile.Name}");

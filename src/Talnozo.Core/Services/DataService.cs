@@ -67,7 +67,7 @@ public class DataService : IDataService {
     ///     Get the name of the current state of the Database
     /// </summary>
     public string StateString {
-        get { return $"DataService_State_{State.ToString()}"; }
+        get { return $"DataService_State_{State}"; }
     }
 
     /// <summary>
@@ -97,7 +97,7 @@ public class DataService : IDataService {
         } catch (SqliteException e) {
             _logger.LogError(e, "Connection to dabase failed with Sqlite Exception : ({code}) {message}", e.SqliteErrorCode,
                              e.Message);
-            State = e.SqliteErrorCode == 26
+            State = e.SqliteErrorCode == SQLitePCL.raw.SQLITE_NOTADB
                 ? DataServiceState.ErrorNotADb
                 : DataServiceState.ErrorUnknownDbException;
             throw new DbServiceInitException(State, $"SQLite Exception n°{e.ErrorCode}");
@@ -423,7 +423,7 @@ public class DataService : IDataService {
                 _logger.LogInformation("DataBase is saved :  {rows} rows are affected", affectedRows);
             } catch (DbUpdateException e) {
                 if (e.InnerException is SqliteException sqlException) {
-                    if (sqlException.SqliteErrorCode == 19) {
+                    if (sqlException.SqliteErrorCode == SQLitePCL.raw.SQLITE_CONSTRAINT) {
                         _logger.LogError(e, "Database save failed : Conflict {message}", e.Message);
                         await _dialogService.InformAsync("DataService_Generic_Save", "DataService_Save_Conflict", true);
                         return false;
@@ -479,15 +479,15 @@ public class DataService : IDataService {
         var backupFileName = name == null ? string.Empty : "-" + name;
         var backupFileDate = "-" + DateTime.Now.ToString("s").Replace(":", "-");
 
-        var backupFilePath = new FileInfo(Path.Combine(Path.Combine(databaseDir, databaseName + "-backups"),
+        var backupFile = new FileInfo(Path.Combine(Path.Combine(databaseDir, databaseName + "-backups"),
                                                        databaseName + backupFileDate + backupFileName +
                                                        databaseFile.Extension));
-        backupFilePath.Directory.Create();
+        backupFile.Directory.Create();
 
         SqliteConnection.ClearAllPools();
 
         using Stream source      = databaseFile.OpenRead();
-        using Stream destination = backupFilePath.Create();
+        using Stream destination = backupFile.Create();
         await source.CopyToAsync(destination);
     }
 

@@ -33,22 +33,22 @@ public class PhotoService : IPhotoService {
                         return null;
                     }
 
-                  PhotoSauce.MagicScaler.CropScaleMode mode = photo.ThumbnailRezizeMode switch {
-                                                           PhotoResizeMode.ResizeCrop  => PhotoSauce.MagicScaler.CropScaleMode.Crop,
-                                                           PhotoResizeMode.ResizeShort => PhotoSauce.MagicScaler.CropScaleMode.Max,
-                                                           _                           => PhotoSauce.MagicScaler.CropScaleMode.Max
+                  CropScaleMode mode = photo.ThumbnailRezizeMode switch {
+                                                           PhotoResizeMode.ResizeCrop  => CropScaleMode.Crop,
+                                                           PhotoResizeMode.ResizeShort => CropScaleMode.Max,
+                                                           _                           => CropScaleMode.Max
                                                        };
-                  var initial_settings = new ProcessImageSettings {
+                  var settings = new ProcessImageSettings {
                                                                 ResizeMode = mode
                                                             };
 
-                  using var initialPipe = MagicImageProcessor.BuildPipeline(photo.FullName, initial_settings);
+                  using var initialPipe = MagicImageProcessor.BuildPipeline(photo.FullName, settings);
                   photo.Size = new PhotoSize(initialPipe.PixelSource.Width, initialPipe.PixelSource.Height);
 
-                  initial_settings.Width = photo.IsThumbnailRotated ? photo.ThumbnailSize.Height : photo.ThumbnailSize.Width;
-                  initial_settings.Height = photo.IsThumbnailRotated ? photo.ThumbnailSize.Width : photo.ThumbnailSize.Height;
+                  settings.Width = photo.IsThumbnailRotated ? photo.ThumbnailSize.Height : photo.ThumbnailSize.Width;
+                  settings.Height = photo.IsThumbnailRotated ? photo.ThumbnailSize.Width : photo.ThumbnailSize.Height;
               
-                  using var pipe = MagicImageProcessor.BuildPipeline(initialPipe.PixelSource, initial_settings);
+                  using var pipe = MagicImageProcessor.BuildPipeline(initialPipe.PixelSource, settings);
                   if (photo.IsThumbnailRotated)
                   {
                         Orientation orientation = photo.ThumbnailRotationMode switch {
@@ -72,7 +72,7 @@ public class PhotoService : IPhotoService {
                   
                   using var fileStream = photo.ThumbnailFile.OpenRead();
                   using var sourceBitmap = SkiaSharp.SKBitmap.Decode(fileStream);
-                  photo.IsBlackAndWrite = IsPhotoBlackAndWrite(sourceBitmap);
+                  photo.IsBlackAndWrite = IsPhotoBlackAndWhite(sourceBitmap);
 
                   return photo;
             }
@@ -117,7 +117,7 @@ public class PhotoService : IPhotoService {
               /// Check if a <see cref="SkiaSharp.SKBitmap" /> is black an white
               /// </summary>
               /// <param name="bitmap">The input bitmap</param>
-              private static bool IsPhotoBlackAndWrite(SkiaSharp.SKBitmap bitmap)
+              private static bool IsPhotoBlackAndWhite(SkiaSharp.SKBitmap bitmap)
               {
                       int firstX = bitmap.Width / 3;
                       int firstY = bitmap.Height / 3;

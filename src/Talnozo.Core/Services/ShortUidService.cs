@@ -36,27 +36,27 @@ namespace Talnozo.Core.Services;
                public async Task InitSalts() {
                TalnozoContext dbContext = await _dataService.GetCurrentDbContextAsync();
 
-               var settings = await dbContext.GlobalSettings.FirstOrDefaultAsync(s => s.Key == StudentSaltSettingKey);
+               var studentSaltSetting = await dbContext.GlobalSettings.FirstOrDefaultAsync(s => s.Key == StudentSaltSettingKey);
 
-               if (settings is null) {
+               if (studentSaltSetting is null) {
                      _studentSalt = Hash256(DateTime.Now+ " Student");
                      dbContext.Add(new GlobalSetting(StudentSaltSettingKey, _studentSalt));
                      await _dataService.SaveDataAsync();
                      dbContext = await _dataService.CreateDbContextAsync();
                }
                else {
-                     _studentSalt = settings.Value;
+                     _studentSalt = studentSaltSetting.Value;
                }
 
-               var moreSettings = await dbContext.GlobalSettings.FirstOrDefaultAsync(s => s.Key == GroupSaltSettingKey);
-               if (moreSettings is null) {
+               var groupSaltSetting = await dbContext.GlobalSettings.FirstOrDefaultAsync(s => s.Key == GroupSaltSettingKey);
+               if (groupSaltSetting is null) {
                      _groupSalt = Hash256(DateTime.Now+ " Group");
                      dbContext.Add(new GlobalSetting(GroupSaltSettingKey, _groupSalt));
                      await _dataService.SaveDataAsync();
                      dbContext = await _dataService.CreateDbContextAsync();
                }
                else {
-                     _groupSalt = moreSettings.Value;
+                     _groupSalt = groupSaltSetting.Value;
                }
             }
 
@@ -100,10 +100,10 @@ namespace Talnozo.Core.Services;
          /// <param name="input">The input to hash</param>
          /// <returns>The hashed input</returns>
          private static string Hash256(string input) {
-           var env_inArray = Encoding.UTF8.GetBytes(input);
+           var inputBytes = Encoding.UTF8.GetBytes(input);
            using (var mySHA256 = SHA256.Create()) {
-                 var env_hashBytes = mySHA256.ComputeHash(env_inArray);
-                 return BitConverter.ToString(env_hashBytes, 0, env_hashBytes.Length)
+                 var hashBytes = mySHA256.ComputeHash(inputBytes);
+                 return BitConverter.ToString(hashBytes, 0, hashBytes.Length)
                                     .Replace("-", "")
                                     .ToLower();
            }

@@ -25,7 +25,7 @@ namespace Talnozo.Core.Services
                 int total = this.AllTasks.Count;
                 int completed = this.CompletedTasks.Count;
                 if (total == 0) return 0;
-                return (int)Math.Round((double)completed / (double)total * 100);
+                return (int)Math.Round((double)completed / total * 100);
             }
         }
 

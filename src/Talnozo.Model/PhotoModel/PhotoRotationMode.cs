@@ -16,5 +16,5 @@ public enum PhotoRotationMode
     AntiForceVertical,
     ForceHorizontal,
     AntiForceHorizontal,
-    Costume
+    Custom
 }

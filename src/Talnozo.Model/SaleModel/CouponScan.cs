@@ -84,9 +84,9 @@ public class CouponScan
         Number = int.Parse(match.Groups["number"].Value);
     }
 
-    public static string CreateCouponScanName(int Id, Type type, int number = 1, string extension = "")
+    public static string CreateCouponScanName(int id, Type type, int number = 1, string extension = "")
     {
-        return $"{Id}-{TypeToLetter(type)}-{number}{extension}";
+        return $"{id}-{TypeToLetter(type)}-{number}{extension}";
     }
 
     public static string TypeToLetter(Type type)

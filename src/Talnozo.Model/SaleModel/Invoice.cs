@@ -21,9 +21,9 @@ public class Invoice : IIdentified
     public OrderGroup OrderGroup { get; set; }
     public List<InvoiceItem> Items { get; set; } = new();
     public DateTime? PaymentDate { get; set; }
-    public double TotalAllTaxInclude => Items.Sum(i => i.TotalAllTaxIncluded);
-    public double TotalWithouTax => TotalAllTaxInclude / (1 + TaxRate);
-    public double TaxAmount => TotalWithouTax * TaxRate;
+    public double TotalAllTaxIncluded => Items.Sum(i => i.TotalAllTaxIncluded);
+    public double TotalWithoutTax => TotalAllTaxIncluded / (1 + TaxRate);
+    public double TaxAmount => TotalWithoutTax * TaxRate;
     public bool IsPaid => PaymentDate.HasValue;
 
     public override string ToString()

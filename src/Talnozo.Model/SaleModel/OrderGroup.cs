@@ -20,7 +20,7 @@ public class OrderGroup : IIdentified
 
     public DateTime CreationDate { get; set; } = DateTime.Now;
     public double B2BTotal => Orders.SelectMany(o => o.OrderItems).Sum(oi => oi.Quantity * oi.Product.B2BPrice);
-    public double GetB2CTotal => Orders.SelectMany(o => o.OrderItems).Sum(oi => oi.Quantity * oi.Price);
+    public double B2CTotal => Orders.SelectMany(o => o.OrderItems).Sum(oi => oi.Quantity * oi.Price);
     public int Id { get; set; }
     public Invoice? Invoice { get; set; }
     public string NormedTitle => $"{Id} - {Shooting?.School?.NormedTitleBuilder} - {CreationDate:dd.MM.yy}";
@@ -71,7 +71,7 @@ public class OrderGroup : IIdentified
 
         sb.AppendJoin(separatorColumn, new string[] { "Photos", "Produits", System.Environment.NewLine });
 
-        foreach (var e in PhotoDictionnary(state))
+        foreach (var e in PhotoDictionary(state))
         {
             var sblines = new System.Text.StringBuilder();
             var linesBuilder = e.Value.Select(product => new System.Text.StringBuilder().AppendFormat(productFormat, product.Value, product.Key));
@@ -90,7 +90,7 @@ public class OrderGroup : IIdentified
         return this.NormedTitle;
     }
 
-    private IDictionary<string, IDictionary<string, int>> PhotoDictionnary(OrderState state = OrderState.None)
+    private IDictionary<string, IDictionary<string, int>> PhotoDictionary(OrderState state = OrderState.None)
     {
         IDictionary<string, IDictionary<string, int>> dicoRetour = new SortedDictionary<string, IDictionary<string, int>>();
 

@@ -24,7 +24,7 @@ public class OrderItem : IIdentified
         {
             return Photo.NameWithoutExtension +
             (this.IsSpecific ? "-" + this.Order.Id : string.Empty) +
-            (this.Photo.File.Extension);
+            this.Photo.File.Extension;
         }
     }
 

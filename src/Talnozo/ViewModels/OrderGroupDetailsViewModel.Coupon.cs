@@ -131,7 +131,7 @@ public partial class OrderGroupDetailsViewModel
     private IAsyncRelayCommand<WebView2> _exportPDFInvoiceCommand;
 
     public string B2BTotal => Model.B2BTotal.ToString("C");
-    public string B2CTotal => Model.GetB2CTotal.ToString("C");
+    public string B2CTotal => Model.B2CTotal.ToString("C");
     public Invoice Invoice
     {
         get => Model.Invoice;

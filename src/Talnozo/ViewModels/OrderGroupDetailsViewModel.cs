@@ -60,8 +60,8 @@ public partial class OrderGroupDetailsViewModel : DetailViewModelBase<OrderGroup
         OrderGroupState.ToFilter => $"{Model.Orders.Where(o => o.State == OrderState.ToFilter).Count()} {"OrderGroup_ToFilter/Text".GetLocalized()}",
         OrderGroupState.ToPrint => $"{Model.Orders.Where(o => o.State == OrderState.ToPrint).Count()} {"OrderGroup_ToPrint/Text".GetLocalized()}",
         OrderGroupState.ToCharge => $"{Model.Orders.Where(o => o.State == OrderState.ToCharge).Count()} {"OrderGroup_ToCharge/Text".GetLocalized()}",
-        OrderGroupState.Charged => $"{Model.Invoice.TotalAllTaxInclude:C} {"OrderGroup_Charged/Text".GetLocalized()}",
-        OrderGroupState.Paid => $"{Model.Invoice.TotalAllTaxInclude:C} {"OrderGroup_Paid/Text".GetLocalized()}",
+        OrderGroupState.Charged => $"{Model.Invoice.TotalAllTaxIncluded:C} {"OrderGroup_Charged/Text".GetLocalized()}",
+        OrderGroupState.Paid => $"{Model.Invoice.TotalAllTaxIncluded:C} {"OrderGroup_Paid/Text".GetLocalized()}",
         _ => string.Empty,
     };
 

@@ -51,7 +51,7 @@ public class StatisticItemViewModel : ListDetailItemViewModelBase<OrderGroup>
         get
         {
 
-            return Model?.Invoice?.TotalAllTaxInclude ?? Model.B2BTotal;   
+            return Model?.Invoice?.TotalAllTaxIncluded ?? Model.B2BTotal;   
         }
     }
     public string PhotographPartString
@@ -66,7 +66,7 @@ public class StatisticItemViewModel : ListDetailItemViewModelBase<OrderGroup>
     {
         get
         {
-            return Model.GetB2CTotal - PhotographPart;
+            return Model.B2CTotal - PhotographPart;
         }
     }
     public string SchoolPartString
@@ -81,7 +81,7 @@ public class StatisticItemViewModel : ListDetailItemViewModelBase<OrderGroup>
     {
         get
         {
-            return Model.GetB2CTotal / Model.Orders.Count;
+            return Model.B2CTotal / Model.Orders.Count;
         }
     }
     public string OrderingAverageString
@@ -95,7 +95,7 @@ public class StatisticItemViewModel : ListDetailItemViewModelBase<OrderGroup>
     {
         get
         {
-            return Model.GetB2CTotal.ToString("C");
+            return Model.B2CTotal.ToString("C");
         }
     }
 
@@ -218,7 +218,7 @@ public class StatisticViewModel : ListDetailViewModelBase<OrderGroup>
             {
                 "Date" => s => s.Model.Shooting.ShootingDate,
                 "School" => s => s.Model.Shooting.School.NormedTitle,
-                "Amount" => s => s.Model.GetB2CTotal,
+                "Amount" => s => s.Model.B2CTotal,
                 "SchoolAmount" => s => s.SchoolPart,
                 "PhotographAmount" => s => s.Model.B2BTotal,
                 "StudentQuantity" => s => s.StudentCount,

@@ -20,7 +20,7 @@ public class StudentViewModel : PhotoCollectionViewModelBase, IViewModel<Student
     {
         get
         {
-            return PhotoRotationMode.Costume;
+            return PhotoRotationMode.Custom;
         }
     }
 }

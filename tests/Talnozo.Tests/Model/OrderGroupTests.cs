@@ -76,8 +76,8 @@ public class OrderGroupTests
     {
         var invoice = new Invoice(SampleGroup()) { Id = 17, Date = new DateTime(2024, 3, 1) };
         Assert.Equal([(Portrait, 7, 5.5), (Groupe, 1, 8.0)], invoice.Items.Select(i => (i.Product, i.Quantity, i.PriceAllTaxIncluded)));
-        Assert.Equal(46.5, invoice.TotalAllTaxInclude, 6);
-        Assert.Equal(38.75, invoice.TotalWithouTax, 6);
+        Assert.Equal(46.5, invoice.TotalAllTaxIncluded, 6);
+        Assert.Equal(38.75, invoice.TotalWithoutTax, 6);
         Assert.Equal(7.75, invoice.TaxAmount, 6);
         Assert.Equal("SCO-24-17", invoice.ToString());
     }

@@ -3,7 +3,6 @@ using Talnozo.Core.Contexts;
 using System;
 using System.Threading.Tasks;
 
-#pragma warning disable CS8618
 namespace Talnozo.Core.Contracts.Services
 {
     /// <summary>

@@ -10,7 +10,7 @@ namespace Talnozo.Core.Contracts.Services
         /// <summary>
         /// Class constructor
         /// </summary>
-        /// <param name="key">Key in the dictionnary modified</param>
+        /// <param name="key">Key in the dictionary modified</param>
         /// <param name="oldValue">old value of the key</param>
         /// <param name="newValue">new value of the key</param>
         public SettingsChangedEventArgs(string key, object? oldValue, object? newValue)
@@ -21,17 +21,17 @@ namespace Talnozo.Core.Contracts.Services
         }
 
         /// <summary>
-        /// Key in the dictionnary modified
+        /// Key in the dictionary modified
         /// </summary>
         public string Key { get; set; }
 
         /// <summary>
-        /// Old dictionnary value of the key
+        /// Old dictionary value of the key
         /// </summary>
         public object? OldValue { get; set; }
 
         /// <summary>
-        /// New dictionnary value of the key
+        /// New dictionary value of the key
         /// </summary>
         public object? NewValue { get; set; }
     }
