@@ -15,17 +15,17 @@ namespace Talnozo.ViewModels;
 
 public partial class OrderGroupDetailsViewModel
 {
-    private IRelayCommand _updateOrderFilterStateOrderCommand;
+    private IRelayCommand _updateOrderFilterStateCommand;
     private OrderViewModel _currentOrder;
     private IAsyncRelayCommand _updateCouponsToTallyCommand;
     private IAsyncRelayCommand _createOrderWithoutCouponCommand;
-    private IAsyncRelayCommand _openTalliedForlderCommand;
-    private IAsyncRelayCommand _openToTallyForlderCommand;
+    private IAsyncRelayCommand _openTalliedFolderCommand;
+    private IAsyncRelayCommand _openToTallyFolderCommand;
 
     public IAsyncRelayCommand UpdateCouponsToTallyCommand => _updateCouponsToTallyCommand ??= new AsyncRelayCommand(UpdateNewCouponsToTallyAsync);
     public IAsyncRelayCommand CreateOrderWithoutCouponCommand => _createOrderWithoutCouponCommand ??= new AsyncRelayCommand(CreateOrderWithoutCouponAsync);
-    public IAsyncRelayCommand OpenToTallyFolderCommand => _openToTallyForlderCommand ??= new AsyncRelayCommand(OpenToTallyFolder);
-    public IAsyncRelayCommand OpenTalliedFolderCommand => _openTalliedForlderCommand ??= new AsyncRelayCommand(OpenTalliedFolder);
+    public IAsyncRelayCommand OpenToTallyFolderCommand => _openToTallyFolderCommand ??= new AsyncRelayCommand(OpenToTallyFolder);
+    public IAsyncRelayCommand OpenTalliedFolderCommand => _openTalliedFolderCommand ??= new AsyncRelayCommand(OpenTalliedFolder);
 }
 
 //Forecast
@@ -105,10 +105,10 @@ public partial class OrderGroupDetailsViewModel
             _ = await Launcher.LaunchFolderPathAsync(_scannedCouponService.ScanDirectory.FullName);
             return;
         }
-        var ToTallyDirectory = _scannedCouponService.GetShootingToTallyDirectory(Shooting);
-        if (ToTallyDirectory != null)
+        var toTallyDirectory = _scannedCouponService.GetShootingToTallyDirectory(Shooting);
+        if (toTallyDirectory != null)
         {
-            _ = await Launcher.LaunchFolderPathAsync(ToTallyDirectory.FullName);
+            _ = await Launcher.LaunchFolderPathAsync(toTallyDirectory.FullName);
             return;
         }
     }
@@ -138,7 +138,7 @@ public partial class OrderGroupDetailsViewModel
         set => SetModelProperty(Model.Invoice, value, (m, v) => m.Invoice = v);
     }
 
-    public DateTimeOffset? PayementDate
+    public DateTimeOffset? PaymentDate
     {
         get => Invoice?.PaymentDate == null ? default : new DateTimeOffset(Invoice.PaymentDate.Value);
         set
@@ -193,13 +193,13 @@ public partial class OrderGroupDetailsViewModel
     private IAsyncRelayCommand _exportPrintFolderCommand;
     private IAsyncRelayCommand _exportTallySheetCommand;
     private IAsyncRelayCommand _openOrderGroupProductionDirectoryCommand;
-    private DirectoryInfo _orderProductionDirectory;
+    private DirectoryInfo _orderGroupProductionDirectory;
 
     public IAsyncRelayCommand ExportPreFilterFolderCommand => _exportPreFilterFolderCommand ??= new AsyncRelayCommand(ExportPreFilterFolder);
     public IAsyncRelayCommand ExportPrintFolderCommand => _exportPrintFolderCommand ??= new AsyncRelayCommand(ExportPrintFolder);
     public IAsyncRelayCommand ExportTallySheetCommand => _exportTallySheetCommand ??= new AsyncRelayCommand(ExportGlobalTallySheet);
     public IAsyncRelayCommand OpenOrderGroupProductionDirectoryCommand => _openOrderGroupProductionDirectoryCommand ??= new AsyncRelayCommand(OpenOrderGroupProductionDirectory);
-    public IRelayCommand UpdateOrderFilterStateCommand => _updateOrderFilterStateOrderCommand ??= new RelayCommand(UpdateOrdersFilteredState);
+    public IRelayCommand UpdateOrderFilterStateCommand => _updateOrderFilterStateCommand ??= new RelayCommand(UpdateOrdersFilteredState);
     public bool IsProductionEnable
     {
         get => _isProductionEnable;
@@ -216,8 +216,8 @@ public partial class OrderGroupDetailsViewModel
 
     public DirectoryInfo OrderGroupProductionDirectory
     {
-        get => _orderProductionDirectory;
-        set => SetProperty(ref _orderProductionDirectory, value);
+        get => _orderGroupProductionDirectory;
+        set => SetProperty(ref _orderGroupProductionDirectory, value);
     }
     private async Task ExportPreFilterFolder()
     {
@@ -281,9 +281,9 @@ public partial class OrderGroupDetailsViewModel
         var customPhotos = order.OrderItems.Where(oi => oi.IsSpecific).Select(oi => oi.PrefilterFileName).ToList();
         if (customPhotos.Any())
         {
-            var unikPhotoListString = string.Join(", ", customPhotos);
+            var customPhotoListString = string.Join(", ", customPhotos);
             await logWriter.WriteLineAsync("----------------------------------------------------------");
-            await logWriter.WriteLineAsync($"Fichier(s) : {unikPhotoListString}");
+            await logWriter.WriteLineAsync($"Fichier(s) : {customPhotoListString}");
         }
         await logWriter.WriteLineAsync("==========================================================");
         await logWriter.WriteLineAsync(string.Empty);
@@ -297,13 +297,13 @@ public partial class OrderGroupDetailsViewModel
         {
             UpdateOrdersFilteredState();
 
-            var preFilterPath = Path.Combine(OrderGroupProductionDirectory.FullName, OrderGroup.ProductionPostFilterFolderName);
-            DirectoryInfo preFilterDirectory = new(preFilterPath);
+            var postFilterPath = Path.Combine(OrderGroupProductionDirectory.FullName, OrderGroup.ProductionPostFilterFolderName);
+            DirectoryInfo postFilterDirectory = new(postFilterPath);
             DirectoryInfo printDirectory = OrderGroupProductionDirectory.CreateSubdirectory(OrderGroup.ProductionPrintFolderName);
 
 
             //Export de toutes les photos
-            List<FileInfo> postFilterFiles = preFilterDirectory.GetFiles("*.*",
+            List<FileInfo> postFilterFiles = postFilterDirectory.GetFiles("*.*",
                 new EnumerationOptions { AttributesToSkip = FileAttributes.System | FileAttributes.Hidden }).ToList();
             List<Task<OrderViewModel>> taskGroups = new();
 
@@ -320,12 +320,12 @@ public partial class OrderGroupDetailsViewModel
                     //Récupérer le fichier
                     var postFilterFile = postFilterFiles.FirstOrDefault(f => f.Name.ToLower() == orderItem.PrefilterFileName.ToLower());
 
-                    DirectoryInfo bwDirectory = printDirectory.CreateSubdirectory(orderItem.Product.ExportRelativePath);
+                    DirectoryInfo productDirectory = printDirectory.CreateSubdirectory(orderItem.Product.ExportRelativePath);
 
 
                     for (int i = 0; i < orderItem.Quantity; i++)
                     {
-                        var copyPhotoPath = Path.Combine(bwDirectory.FullName, $@"{Path.GetFileNameWithoutExtension(postFilterFile.Name)}-{orderVm.Model.Id}-{i + 1}{postFilterFile.Extension}");
+                        var copyPhotoPath = Path.Combine(productDirectory.FullName, $@"{Path.GetFileNameWithoutExtension(postFilterFile.Name)}-{orderVm.Model.Id}-{i + 1}{postFilterFile.Extension}");
                         var task = Task.Run(() => postFilterFile.CopyTo(copyPhotoPath, true));
                         _taskWatcherService.Add(task);
                         orderTasks.Add(task);
@@ -354,8 +354,8 @@ public partial class OrderGroupDetailsViewModel
 
     private async Task ExportGlobalTallySheet()
     {
-        var toPrintExportPath = Path.Combine(OrderGroupProductionDirectory.FullName, "pointage.csv");
-        await ExportTallySheet(OrderState.ToCharge, toPrintExportPath);
+        var tallySheetPath = Path.Combine(OrderGroupProductionDirectory.FullName, "pointage.csv");
+        await ExportTallySheet(OrderState.ToCharge, tallySheetPath);
     }
 
     private async Task ExportTallySheet(OrderState state, string filePath)
@@ -373,20 +373,20 @@ public partial class OrderGroupDetailsViewModel
     private void UpdateOrdersFilteredState()
     {
         if (!IsProductionEnablePrint) return;
-        var preFilterPath = Path.Combine(OrderGroupProductionDirectory.FullName, OrderGroup.ProductionPostFilterFolderName);
-        DirectoryInfo preFilterDirectory = new(preFilterPath);
-        if (!preFilterDirectory.Exists) return;
-        FileInfo[] R = preFilterDirectory.GetFiles("*.*", new EnumerationOptions
+        var postFilterPath = Path.Combine(OrderGroupProductionDirectory.FullName, OrderGroup.ProductionPostFilterFolderName);
+        DirectoryInfo postFilterDirectory = new(postFilterPath);
+        if (!postFilterDirectory.Exists) return;
+        FileInfo[] postFilterFiles = postFilterDirectory.GetFiles("*.*", new EnumerationOptions
         { AttributesToSkip = FileAttributes.System | FileAttributes.Hidden });
-        var PostFilterFileNames = R.Select(f => f.Name.ToLower()).ToHashSet();
+        var postFilterFileNames = postFilterFiles.Select(f => f.Name.ToLower()).ToHashSet();
         //Pour chaque order regarder la liste des photos
-        var UnfilteredOrder = Orders.Where(ovm => ovm.State == OrderState.ToPrint || ovm.State == OrderState.ToFilter);
-        foreach (var o in UnfilteredOrder)
+        var unfilteredOrders = Orders.Where(ovm => ovm.State == OrderState.ToPrint || ovm.State == OrderState.ToFilter);
+        foreach (var o in unfilteredOrders)
         {
             var isOrderFiltered = true;
             foreach (var oi in o.Model.OrderItems)
             {
-                var isFiltered = PostFilterFileNames.Contains(oi.PrefilterFileName.ToLower());
+                var isFiltered = postFilterFileNames.Contains(oi.PrefilterFileName.ToLower());
                 isOrderFiltered &= isFiltered;
             }
             
@@ -408,9 +408,9 @@ public partial class OrderGroupDetailsViewModel
 
         OrderGroupProductionDirectory = new(Path.Combine(rootPath, Model.NormedTitle));
         IsProductionEnable = true;
-        DirectoryInfo preFilterDirectory = new(Path.Combine(OrderGroupProductionDirectory.FullName, OrderGroup.ProductionPostFilterFolderName));
+        DirectoryInfo postFilterDirectory = new(Path.Combine(OrderGroupProductionDirectory.FullName, OrderGroup.ProductionPostFilterFolderName));
 
-        IsProductionEnablePrint = preFilterDirectory.Exists;
+        IsProductionEnablePrint = postFilterDirectory.Exists;
     }
 }
 
@@ -463,8 +463,8 @@ public partial class OrderGroupDetailsViewModel
             return;
         }
         var currentIndex = Orders.IndexOf(CurrentOrder);
-        var nextIndex = currentIndex > 0 ? currentIndex - 1 : Orders.Count - 1;
-        CurrentOrder = Orders[nextIndex];
+        var previousIndex = currentIndex > 0 ? currentIndex - 1 : Orders.Count - 1;
+        CurrentOrder = Orders[previousIndex];
     }
 
     private async Task RemoveOrderAsync()
@@ -508,7 +508,7 @@ public partial class OrderGroupDetailsViewModel
 
 public partial class OrderGroupDetailsViewModel
 {
-    private IAsyncRelayCommand _deleleCurrentOrderToTallyCommand;
+    private IAsyncRelayCommand _deleteCurrentOrderToTallyCommand;
     private IAsyncRelayCommand _changeOrderPhotoCollectionCommand;
     private IAsyncRelayCommand _validOrderCommand;
     private IRelayCommand<int> _decrementOrderItemQuantityCommand;
@@ -519,9 +519,9 @@ public partial class OrderGroupDetailsViewModel
 
     public ObservableCollection<OrderViewModel> OrdersToTally { get; } = new();
 
-    public IAsyncRelayCommand DeleleCurrentOrderToTallyCommand => _deleleCurrentOrderToTallyCommand ??= new AsyncRelayCommand(DeleleCurrentOrderToTally);
+    public IAsyncRelayCommand DeleteCurrentOrderToTallyCommand => _deleteCurrentOrderToTallyCommand ??= new AsyncRelayCommand(DeleteCurrentOrderToTally);
     public IAsyncRelayCommand ChangeOrderPhotoCollectionCommand => _changeOrderPhotoCollectionCommand ??= new AsyncRelayCommand(ChangeOrderPhotoCollection);
-    public IAsyncRelayCommand ValidOrderCommand => _validOrderCommand ??= new AsyncRelayCommand(ValidCurrentOrderToTailly);
+    public IAsyncRelayCommand ValidOrderCommand => _validOrderCommand ??= new AsyncRelayCommand(ValidCurrentOrderToTally);
     public IRelayCommand<int> DecrementOrderItemQuantityCommand => _decrementOrderItemQuantityCommand ??= new RelayCommand<int>(DecrementOrderItemQuantity);
     public IRelayCommand<int> IncrementOrderItemQuantityCommand => _incrementOrderItemQuantityCommand ??= new RelayCommand<int>(IncrementOrderItemQuantity);
     public IRelayCommand<int> SwitchSpecificCommand => _switchSpecificCommand ??= new RelayCommand<int>(SwitchSpecific);
@@ -630,7 +630,7 @@ public partial class OrderGroupDetailsViewModel
         OnPropertyChanged(nameof(IsTallyValidable));
     }
 
-    private async Task DeleleCurrentOrderToTally()
+    private async Task DeleteCurrentOrderToTally()
     {
         //Mise en cache pour pouvoir corriger en cas d'erreur
         var orderToRemove = CurrentOrderToTally;
@@ -655,7 +655,7 @@ public partial class OrderGroupDetailsViewModel
         FirstCoupon();
     }
 
-    private async Task ValidCurrentOrderToTailly()
+    private async Task ValidCurrentOrderToTally()
     {
         //Ne pas valider si on a pas au moins un élement d'OrderItem 
         if (!IsTallyValidable) return;

@@ -101,11 +101,11 @@ public partial class OrderGroupDetailsViewModel : DetailViewModelBase<OrderGroup
         if (Shooting == null)
         {
             //Si l'order group n'est rattaché à aucun tournage
-            var availableShooting = await _scannedCouponService.GetShootingToTally();
+            var availableShootings = await _scannedCouponService.GetShootingToTally();
             //Aucun tournage sélectionné
-            if (availableShooting == null) return false;
+            if (availableShootings == null) return false;
 
-            var couponSelectionControl = new CouponGroupSelectionControl(new(availableShooting));
+            var couponSelectionControl = new CouponGroupSelectionControl(new(availableShootings));
             var selectedShooting = await _dialogService.ContentDialogAsync
                 (
                     "CouponGroup_ChooseTitle",

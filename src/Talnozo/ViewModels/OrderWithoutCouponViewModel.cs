@@ -70,7 +70,7 @@ public class OrderWithoutCouponViewModel : ObservableRecipient
 
     private readonly IDataService _dataService;
 
-    public async System.Threading.Tasks.Task SearchAsync()
+    public async Task SearchAsync()
     {
 
         if (string.IsNullOrEmpty(SearchString))
