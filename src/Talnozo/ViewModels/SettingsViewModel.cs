@@ -146,20 +146,20 @@ public class SettingsViewModel : ObservableRecipient
 
     private async Task SelectProductionPath()
     {
-        var fileInfo = await this._dialogService.OpenDirectoryDialogAsync();
-        if (fileInfo != null)
+        var directory = await this._dialogService.OpenDirectoryDialogAsync();
+        if (directory != null)
         {
-            this._settingsService.SetLocal("ProductionPath", fileInfo.FullName);
-            this.ProductionPath = fileInfo.FullName;
+            this._settingsService.SetLocal("ProductionPath", directory.FullName);
+            this.ProductionPath = directory.FullName;
         }
     }
 
     private async Task SelectCouponScanPath()
     {
-        var fileInfo = await this._dialogService.OpenDirectoryDialogAsync();
-        if (fileInfo != null)
+        var directory = await this._dialogService.OpenDirectoryDialogAsync();
+        if (directory != null)
         {
-            await this._scannedCouponService.SetScanDirectoryConfigToDb(fileInfo);
+            await this._scannedCouponService.SetScanDirectoryConfigToDb(directory);
             OnPropertyChanged(nameof(this.ScanPath));
         }
     }
@@ -233,10 +233,10 @@ public class SettingsViewModel : ObservableRecipient
 
     private async Task SelectArchivePath()
     {
-        var fileInfo = await this._dialogService.OpenDirectoryDialogAsync();
-        if (fileInfo != null)
+        var directory = await this._dialogService.OpenDirectoryDialogAsync();
+        if (directory != null)
         {
-            await this._archiveService.SetConfigToDbAsync(fileInfo);
+            await this._archiveService.SetConfigToDbAsync(directory);
             OnPropertyChanged(nameof(this.ArchivePath));
             OnPropertyChanged(nameof(this.ArchivePathState));
         }

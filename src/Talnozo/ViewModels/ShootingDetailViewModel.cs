@@ -7,6 +7,7 @@ using Microsoft.UI.Xaml.Controls;
 using Talnozo.Contracts.Services;
 using Talnozo.Core.Contexts;
 using Talnozo.Core.Contracts.Services;
+using Talnozo.Core.Services;
 using Talnozo.Helpers;
 using Talnozo.Model.PhotoModel;
 using Talnozo.Model.SaleModel;
@@ -32,7 +33,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
   IRelayCommand? _updateAllThumbnailCommand;
   IRelayCommand? _createScanDirectoryCommand;
   readonly IDialogService _dialogService;
-  readonly ICouponService _pdfService;
+  readonly ICouponService _couponService;
   IList<Product>? _allGroupProducts;
   IList<Photo>? _allPhotos;
   IList<Product>? _allStudentProducts;
@@ -59,7 +60,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
   /// </summary>
   public IRelayCommand CreateScanDirectoryCommand => _createScanDirectoryCommand ??= new RelayCommand(CreateScanDirectory);
   #endregion
-  #region Services
+  #region Collections
   public ObservableCollection<Photographer> AllPhotographers { get; } = new();
 
   public ObservableCollection<School> AllSchools { get; } = new();
@@ -76,10 +77,10 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
   #endregion
 
   #region Constructor
-  public ShootingDetailViewModel(IDataService dataService, IDialogService dialogService, INavigationService navigationService, ICouponService pdfService, IArchiveService archiveService) : base(dataService, navigationService)
+  public ShootingDetailViewModel(IDataService dataService, IDialogService dialogService, INavigationService navigationService, ICouponService couponService, IArchiveService archiveService) : base(dataService, navigationService)
   {
     _dialogService = dialogService;
-    _pdfService = pdfService;
+    _couponService = couponService;
     _archiveService = archiveService;
     Model = new Shooting();
 
@@ -204,14 +205,14 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
   #region Organize Photo
   private static string CreatePhotoCollectionUniqueName(IEnumerable<PhotoCollectionViewModelBase> list)
   {
-    const string patern = "#{0}";
+    const string pattern = "#{0}";
 
     var existingNames = list.Select(g => g.Name).ToList();
     var inc = list.Count() + 1;
     string name;
     do
     {
-      name = string.Format(patern, inc);
+      name = string.Format(pattern, inc);
       inc++;
     } while (existingNames.Contains(name));
     return name;
@@ -331,7 +332,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
     }
   }
   #endregion
-  #region Offer
+  #region Coupons
 
   List<Student> PrepareGlobalCouponData()
   {
@@ -368,7 +369,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
 
     var students = PrepareGlobalCouponData();
 
-    await _pdfService.GeneratePdf(webView, students);
+    await _couponService.GeneratePdf(webView, students);
   }
 
   async Task PreviewCoupons(WebView2 webview)
@@ -380,7 +381,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
 
     var students = PrepareGlobalCouponData();
 
-    await _pdfService.Preview(webview, students);
+    await _couponService.Preview(webview, students);
   }
 
 
@@ -390,7 +391,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
   async Task Archive()
   {
 
-    if (_archiveService.State != "ArchivePath_State_ok")
+    if (_archiveService.State != ArchiveService.ConfigPathStateOk)
     {
       await _dialogService.InformAsync("Shooting_Archive", _archiveService.State!, true);
 
@@ -425,7 +426,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
       {
         // Launch URL File Log
         var file = await Windows.Storage.StorageFile.GetFileFromPathAsync(ex.LogFile.FullName);
-        await Windows.System.Launcher.LaunchFileAsync(file);
+        await Launcher.LaunchFileAsync(file);
       }
     }
 
@@ -446,8 +447,8 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
       return;
     }
 
-    var toMakeDir = service.GetShootingToTallyDirectory(Model);
-    toMakeDir.Create();
+    var scanDirectory = service.GetShootingToTallyDirectory(Model);
+    scanDirectory.Create();
   }
   #endregion
   #region Group
@@ -467,9 +468,9 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
   IAsyncRelayCommand<GroupViewModel>? _selectGroupImageCommand;
   private void AddGroup()
   {
-    var photoName = CreatePhotoCollectionUniqueName(Groups);
+    var groupName = CreatePhotoCollectionUniqueName(Groups);
 
-    var groupViewModel = new GroupViewModel(new Group { Name = photoName });
+    var groupViewModel = new GroupViewModel(new Group { Name = groupName });
     Groups.Add(groupViewModel);
     SelectedGroup = groupViewModel;
   }
@@ -506,7 +507,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
     }
   }
   #endregion
-  #region Force
+  #region Organize
   public IAsyncRelayCommand OrganizePhotoCommand => _organizePhotoCommand ??= new AsyncRelayCommand(OrganizePhoto);
 
   IAsyncRelayCommand? _organizePhotoCommand;
@@ -540,7 +541,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
 
       SelectedGroup = newGroup;
       var photos = organizeGroup.StudentGroups
-      .SelectMany(sg => sg as IEnumerable<Photo>)
+      .SelectMany(sg => sg)
       .ToList();
 
       var nbPage = (int)Math.Ceiling((double)photos.Count / vm.NbPhotoPerStudent);
@@ -548,9 +549,9 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
       for (var n = 0; n < nbPage; n++)
       {
         var offset = vm.NbPhotoPerStudent * n;
-        var lenght = Math.Min(photos.Count - offset, vm.NbPhotoPerStudent);
+        var length = Math.Min(photos.Count - offset, vm.NbPhotoPerStudent);
 
-        var photosInPage = photos.GetRange(offset, lenght);
+        var photosInPage = photos.GetRange(offset, length);
 
         AddStudent();
 
@@ -603,9 +604,9 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
 
   public AdvancedCollectionView StudentProductOffers { get; set; } = null!;
 
-  public IRelayCommand AddGroupProductOfferCommand => _addStudentProductOfferCommand ??= new RelayCommand(AddGroupProductOffer);
+  public IRelayCommand AddGroupProductOfferCommand => _addGroupProductOfferCommand ??= new RelayCommand(AddGroupProductOffer);
 
-  public IRelayCommand AddStudentProductOfferCommand => _addGroupProductOfferCommand ??= new RelayCommand(AddStudentProductOffer);
+  public IRelayCommand AddStudentProductOfferCommand => _addStudentProductOfferCommand ??= new RelayCommand(AddStudentProductOffer);
 
   public IRelayCommand DeletePresetOfferCommand => _deletePresetOfferCommand ??= new RelayCommand(DeletePresetOffer);
 
@@ -897,7 +898,7 @@ public class ShootingDetailViewModel : DetailViewModelBase<Shooting>
   public async Task GenerateStudentCoupon(StudentViewModel student)
   {
     var studentList = new List<Student> { student.Model };
-    await _pdfService.GeneratePdf(studentList);
+    await _couponService.GeneratePdf(studentList);
   }
   #endregion
 }

@@ -35,7 +35,7 @@ public class StatisticItemViewModel : ListDetailItemViewModelBase<OrderGroup>
     {
         get
         {
-            return (double)Model.Orders.Count / (double)StudentCount;
+            return (double)Model.Orders.Count / StudentCount;
         }
     }
     public string OrderingPercentString

@@ -42,8 +42,8 @@ namespace Talnozo.ViewModels
 
         public ObservableCollection<OrganizeGroup> Groups
         {
-            get => _organizeGroup;
-            set => SetProperty(ref _organizeGroup, value, nameof(Groups));
+            get => _groups;
+            set => SetProperty(ref _groups, value, nameof(Groups));
         }
 
         private int _nbPhotoPerGroup = 2;
@@ -68,7 +68,7 @@ namespace Talnozo.ViewModels
 
         public Shooting Shooting { get; set; }
 
-        private ObservableCollection<OrganizeGroup> _organizeGroup = new();
+        private ObservableCollection<OrganizeGroup> _groups = new();
 
         public OrganizePhotoViewModel(IDialogService dialogService)
         {
