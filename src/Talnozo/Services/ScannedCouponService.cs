@@ -114,7 +114,7 @@ public class ScannedCouponService : IScannedCouponService
 
     public void MoveCouponToShootingTallyDirectory(Shooting shooting, CouponScan couponScan)
     {
-        _logger.LogInformation("Mouve coupon file to tally directory : {coupon}", couponScan.File.FullName);
+        _logger.LogInformation("Move coupon file to tally directory : {coupon}", couponScan.File.FullName);
         couponScan.Directory = GetShootingToTallyDirectory(shooting);
         couponScan.ChangeFileFromProperties();
     }
@@ -130,18 +130,18 @@ public class ScannedCouponService : IScannedCouponService
     {
         await SortScanDirectory();
 
-        var orderGroupScanDirectoryName = GetShootingToTallyDirectory(orderGroup.Shooting);
+        var orderGroupScanDirectory = GetShootingToTallyDirectory(orderGroup.Shooting);
 
         var orders = new List<Order>();
 
-        if(!orderGroupScanDirectoryName.Exists)
+        if(!orderGroupScanDirectory.Exists)
         {
             if (ScanDirectory.GetFiles("*.*", new EnumerationOptions()
             {
                 AttributesToSkip = FileAttributes.Hidden | FileAttributes.System
             }).Any())
             {
-                orderGroupScanDirectoryName.Create();
+                orderGroupScanDirectory.Create();
 
             } else
             {
@@ -149,7 +149,7 @@ public class ScannedCouponService : IScannedCouponService
             }
         }
 
-        var orderGroupScanFiles = orderGroupScanDirectoryName.GetFiles("*.*", new EnumerationOptions()
+        var orderGroupScanFiles = orderGroupScanDirectory.GetFiles("*.*", new EnumerationOptions()
         {
             AttributesToSkip = FileAttributes.Hidden | FileAttributes.System
         });
@@ -329,9 +329,9 @@ public class ScannedCouponService : IScannedCouponService
 
     private static SKBitmap ContrastCouponImage(SKBitmap originImage)
     {
-        using var invertBitmap = new SKBitmap(originImage.Width, originImage.Height, true);
+        using var contrastBitmap = new SKBitmap(originImage.Width, originImage.Height, true);
 
-        using var canvas = new SKCanvas(invertBitmap);
+        using var canvas = new SKCanvas(contrastBitmap);
 
         using var paint = new SKPaint();
 
@@ -342,7 +342,7 @@ public class ScannedCouponService : IScannedCouponService
 
         canvas.Flush();
 
-        return invertBitmap.Copy();
+        return contrastBitmap.Copy();
     }
 
     private string ParseQRCodeFromBitmap(SKBitmap image)
@@ -363,11 +363,11 @@ public class ScannedCouponService : IScannedCouponService
 
         if (decodedQRCode == null)
         {
-            using var invertBitmap = ContrastCouponImage(image);
+            using var contrastBitmap = ContrastCouponImage(image);
 
-            using var invertSystemBitmap = invertBitmap.ToBitmap();
+            using var contrastSystemBitmap = contrastBitmap.ToBitmap();
 
-            decodedQRCode = decoder.ImageDecoder(invertSystemBitmap);
+            decodedQRCode = decoder.ImageDecoder(contrastSystemBitmap);
 
             if (decodedQRCode == null)
             {

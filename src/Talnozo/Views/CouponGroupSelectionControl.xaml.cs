@@ -3,7 +3,6 @@ namespace Talnozo.Views;
 using Talnozo.Model.PhotoModel;
 using Talnozo.ViewModels;
 
-#pragma warning disable CS8305 // Tipo é para avaliação propósitos somente e pode ser alterada em uma atualização futura.
 public sealed partial class CouponGroupSelectionControl : Microsoft.UI.Xaml.Controls.UserControl
 {
     public CouponGroupSelectionViewModel ViewModel { get; }
@@ -14,4 +13,3 @@ public sealed partial class CouponGroupSelectionControl : Microsoft.UI.Xaml.Cont
         this.InitializeComponent();
     }
 }
-#pragma warning restore CS8305 // Tipo é para avaliação propósitos somente e pode ser alterada em uma atualização futura.

@@ -1,41 +1,49 @@
+using Microsoft.UI.Input;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Input;
+using Talnozo.ViewModels;
+using Windows.System;
+using Windows.UI.Core;
+
 namespace Talnozo.Views
 {
-    public sealed partial class OrderGroupDetailToTallyControl : global::Microsoft.UI.Xaml.Controls.UserControl
+    public sealed partial class OrderGroupDetailToTallyControl : UserControl
     {
-        public global::Talnozo.ViewModels.OrderGroupDetailsViewModel ViewModel
+        public OrderGroupDetailsViewModel ViewModel
         {
             get
             {
-                return base.GetValue(ViewModelProperty) as global::Talnozo.ViewModels.OrderGroupDetailsViewModel;
+                return GetValue(ViewModelProperty) as OrderGroupDetailsViewModel;
             }
             set
             {
-                base.SetValue(ViewModelProperty, value);
+                SetValue(ViewModelProperty, value);
             }
         }
 
-        public static readonly global::Microsoft.UI.Xaml.DependencyProperty ViewModelProperty =
-            global::Microsoft.UI.Xaml.DependencyProperty.Register(
-                  "ViewModel", typeof(global::Talnozo.ViewModels.OrderGroupDetailsViewModel), 
-                  typeof(global::Talnozo.Views.OrderGroupDetailToTallyControl), 
-                  new global::Microsoft.UI.Xaml.PropertyMetadata(null));
+        public static readonly DependencyProperty ViewModelProperty =
+            DependencyProperty.Register(
+                  "ViewModel", typeof(OrderGroupDetailsViewModel), 
+                  typeof(OrderGroupDetailToTallyControl), 
+                  new PropertyMetadata(null));
 
 
-        private readonly global::System.Collections.Generic.List<global::Windows.System.VirtualKey> _indexKey = new() { global::Windows.System.VirtualKey.Number1, global::Windows.System.VirtualKey.Number2, global::Windows.System.VirtualKey.Number3, global::Windows.System.VirtualKey.Number4, global::Windows.System.VirtualKey.Number5, global::Windows.System.VirtualKey.Number6, global::Windows.System.VirtualKey.Number7, global::Windows.System.VirtualKey.Number8, global::Windows.System.VirtualKey.Number9, global::Windows.System.VirtualKey.F1, global::Windows.System.VirtualKey.F2, global::Windows.System.VirtualKey.F3, global::Windows.System.VirtualKey.F4, global::Windows.System.VirtualKey.F5, global::Windows.System.VirtualKey.F6, global::Windows.System.VirtualKey.F7, global::Windows.System.VirtualKey.F8 };
-        private readonly global::System.Collections.Generic.List<global::Windows.System.VirtualKey> _arrowKey = new()
+        private readonly List<VirtualKey> _indexKey = new() { VirtualKey.Number1, VirtualKey.Number2, VirtualKey.Number3, VirtualKey.Number4, VirtualKey.Number5, VirtualKey.Number6, VirtualKey.Number7, VirtualKey.Number8, VirtualKey.Number9, VirtualKey.F1, VirtualKey.F2, VirtualKey.F3, VirtualKey.F4, VirtualKey.F5, VirtualKey.F6, VirtualKey.F7, VirtualKey.F8 };
+        private readonly List<VirtualKey> _arrowKey = new()
         {
-            global::Windows.System.VirtualKey.Up,
-            global::Windows.System.VirtualKey.Down,
-            global::Windows.System.VirtualKey.Tab
+            VirtualKey.Up,
+            VirtualKey.Down,
+            VirtualKey.Tab
         };
         public OrderGroupDetailToTallyControl()
         {
             this.InitializeComponent();
         }
 
-        private void OrderItem_KeyDown(object sender, global::Microsoft.UI.Xaml.Input.KeyRoutedEventArgs e)
+        private void OrderItem_KeyDown(object sender, KeyRoutedEventArgs e)
         {
-            if (sender is not global::Microsoft.UI.Xaml.Controls.ListView listView)
+            if (sender is not ListView listView)
                 return;
 
 
@@ -58,9 +66,9 @@ namespace Talnozo.Views
         private void Quantity_KeyDown(int index)
         {
             index = index % 9;
-            bool positive = !global::Microsoft.UI.Input.InputKeyboardSource.GetKeyStateForCurrentThread(global::Windows.System.VirtualKey.Shift).HasFlag(Windows.UI.Core.CoreVirtualKeyStates.Down);
-            if (global::Microsoft.UI.Input.InputKeyboardSource.GetKeyStateForCurrentThread((global::Windows.System.VirtualKey)223).HasFlag(global::Windows.UI.Core.CoreVirtualKeyStates.Down)
-                || global::Microsoft.UI.Input.InputKeyboardSource.GetKeyStateForCurrentThread(global::Windows.System.VirtualKey.Multiply).HasFlag(global::Windows.UI.Core.CoreVirtualKeyStates.Down))
+            bool positive = !InputKeyboardSource.GetKeyStateForCurrentThread(VirtualKey.Shift).HasFlag(CoreVirtualKeyStates.Down);
+            if (InputKeyboardSource.GetKeyStateForCurrentThread((VirtualKey)223).HasFlag(CoreVirtualKeyStates.Down)
+                || InputKeyboardSource.GetKeyStateForCurrentThread(VirtualKey.Multiply).HasFlag(CoreVirtualKeyStates.Down))
             {
                 ViewModel.SwitchSpecificCommand.Execute(index);
             }
@@ -74,23 +82,23 @@ namespace Talnozo.Views
             }
         }
 
-        private bool Arrow_KeyDown(global::Microsoft.UI.Xaml.Controls.ListView listView, global::Windows.System.VirtualKey key)
+        private bool Arrow_KeyDown(ListView listView, VirtualKey key)
         {
             var otherListView = listView == GroupOrderItemList ? StudentOrderItemList : GroupOrderItemList;
-            bool tabGroupAtTheEnd = key == global::Windows.System.VirtualKey.Tab && listView == GroupOrderItemList;
-            bool downAtTheEnd = key == global::Windows.System.VirtualKey.Down && listView.SelectedIndex + 1 == listView.Items.Count;
-            bool UpAtTheEnd = key == global::Windows.System.VirtualKey.Up && listView.SelectedIndex == 0;
+            bool tabGroupAtTheEnd = key == VirtualKey.Tab && listView == GroupOrderItemList;
+            bool downAtTheEnd = key == VirtualKey.Down && listView.SelectedIndex + 1 == listView.Items.Count;
+            bool upAtTheStart = key == VirtualKey.Up && listView.SelectedIndex == 0;
 
             if (tabGroupAtTheEnd || downAtTheEnd)
             {
-                otherListView.Focus(global::Microsoft.UI.Xaml.FocusState.Programmatic);
+                otherListView.Focus(FocusState.Programmatic);
                 otherListView.SelectedIndex = 0;
                 listView.SelectedItem = null;
                 return true;
             }
-            else if(UpAtTheEnd)
+            else if(upAtTheStart)
             {
-                otherListView.Focus(global::Microsoft.UI.Xaml.FocusState.Programmatic);
+                otherListView.Focus(FocusState.Programmatic);
                 otherListView.SelectedIndex = otherListView.Items.Count - 1;
                 listView.SelectedItem = null;
                 return true;
@@ -99,11 +107,11 @@ namespace Talnozo.Views
         }
 
 
-        private void Image_ImageOpened(object sender, global::Microsoft.UI.Xaml.RoutedEventArgs e)
+        private void Image_ImageOpened(object sender, RoutedEventArgs e)
         {
-            if(GroupOrderItemList.FocusState == global::Microsoft.UI.Xaml.FocusState.Unfocused && StudentOrderItemList.FocusState == global::Microsoft.UI.Xaml.FocusState.Unfocused)
+            if(GroupOrderItemList.FocusState == FocusState.Unfocused && StudentOrderItemList.FocusState == FocusState.Unfocused)
             {
-                GroupOrderItemList.Focus(global::Microsoft.UI.Xaml.FocusState.Programmatic);
+                GroupOrderItemList.Focus(FocusState.Programmatic);
                 GroupOrderItemList.SelectedIndex = 0;
             }
         }

@@ -69,7 +69,7 @@ public sealed partial class OrganizePhotoControl : UserControl
         _draggedPhotoGroup.ForEach(p => source.Add(p));
         _draggedPhotoGroup = null;
     }
-    private void ListView_Drop_StudentPhoto(object sender, Microsoft.UI.Xaml.DragEventArgs e)
+    private void ListView_Drop_StudentGroup(object sender, Microsoft.UI.Xaml.DragEventArgs e)
     {
         if (sender is not ListViewBase listView
             || listView.ItemsSource is not IList<StudentGroup> source)

@@ -28,7 +28,7 @@ public sealed partial class ShootingDetailGroupControl : UserControl
         ViewModel!.EditGroupCommand.Execute(viewModel);
     }
 
-    private void SelectPhotoButtonButton_Click(object sender, RoutedEventArgs e)
+    private void SelectPhotoButton_Click(object sender, RoutedEventArgs e)
     {
         if (sender is not FrameworkElement element || element.DataContext is not GroupViewModel viewModel)
             return;

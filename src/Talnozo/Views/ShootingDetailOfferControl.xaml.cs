@@ -1,14 +1,10 @@
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Talnozo.ViewModels;
+
 namespace Talnozo.Views
 {
- using global::System;
- using global::System.Collections.Generic;
- using global::System.ComponentModel;
- using global::System.Diagnostics;
- using global::System.Runtime.CompilerServices;
- using global::Windows.Foundation;
- using Talnozo.ViewModels;
- 
-    public sealed partial class ShootingDetailOfferControl : global::Microsoft.UI.Xaml.Controls.UserControl
+    public sealed partial class ShootingDetailOfferControl : UserControl
     {
         public ShootingDetailOfferControl()
         {
@@ -18,25 +14,24 @@ namespace Talnozo.Views
         /// <summary>
         /// ViewModel Dependency Property
         /// </summary>
-        public static readonly global::Microsoft.UI.Xaml.DependencyProperty ViewModelProperty =
-            global::Microsoft.UI.Xaml.DependencyProperty.Register(
-                "ViewModel", typeof(global::Talnozo.ViewModels.ShootingDetailViewModel),
-                typeof(global::Talnozo.Views.ShootingDetailOfferControl),
-                new global::Microsoft.UI.Xaml.PropertyMetadata(
-                    (ShootingDetailViewModel) null));
+        public static readonly DependencyProperty ViewModelProperty =
+            DependencyProperty.Register(
+                "ViewModel", typeof(ShootingDetailViewModel),
+                typeof(ShootingDetailOfferControl),
+                new PropertyMetadata(null));
 
         /// <summary>
         /// ViewModel
         /// </summary>
-        public global::Talnozo.ViewModels.ShootingDetailViewModel ViewModel
+        public ShootingDetailViewModel ViewModel
         {
             get
             {
-                return base.GetValue(ViewModelProperty) as global::Talnozo.ViewModels.ShootingDetailViewModel;
+                return GetValue(ViewModelProperty) as ShootingDetailViewModel;
             }
             set
             {
-                base.SetValue(ViewModelProperty, value);
+                SetValue(ViewModelProperty, value);
             }
         }
     }

@@ -40,7 +40,7 @@ namespace Talnozo.Views
             {
                 if (column != e.Column) 
                 {
-                    ((DataGridColumn)column).SortDirection = default;
+                    column.SortDirection = default;
                 }
             }
 
