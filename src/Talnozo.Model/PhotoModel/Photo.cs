@@ -17,7 +17,8 @@ public class Photo : IIdentified
         if (shooting is null) throw new ArgumentNullException(nameof(shooting));
         if (file is null) throw new ArgumentNullException(nameof(file));
         if (shooting.RootDirectory is null) throw new NullReferenceException("Shooting root directory is null");
-        if (!file.FullName.Contains(shooting.RootDirectory.FullName))
+        string rootPath = shooting.RootDirectory.FullName;
+        if (!file.FullName.StartsWith(Path.EndsInDirectorySeparator(rootPath) ? rootPath : rootPath + Path.DirectorySeparatorChar, StringComparison.Ordinal))
             throw new NotInRootDirectoryException(shooting, file);
 
         Shooting = shooting;
@@ -138,7 +139,7 @@ public class Photo : IIdentified
         if (other is null) return false;
         if (GetType() != other.GetType()) return false;
 
-        return other.GetHashCode() == GetHashCode();
+        return (this.Id, File.FullName, this.ThumbnailTargetSize).Equals((other.Id, other.File.FullName, other.ThumbnailTargetSize));
     }
 
     public override int GetHashCode()

@@ -63,6 +63,7 @@ public class CouponScan
         if (moveOriginalFile && !(sameFile && sourceStream is null))
         {
             Stream fs = sourceStream ?? originalFile.OpenRead();
+            using var openedSource = sourceStream is null ? fs : null; // released even when the copy fails
             this.File.Directory.Create();
             using (var destStream = this.File.Create())
             {
@@ -76,7 +77,7 @@ public class CouponScan
     [Obsolete("use only for old tallied order")]
     public void ParseOldName()
     {
-        var regex = new Regex(@"^(?<id>[0-9]+)-[0-9]+--.*(?<number>[0-9]+)-.[a-z]+");
+        var regex = new Regex(@"^(?<id>[0-9]+)-[0-9]+--.*(?<![0-9])(?<number>[0-9]+)-.[a-z]+");
         var match = regex.Match(this.File.Name);
         if (!match.Success) return;
         Id = int.Parse(match.Groups["id"].Value);

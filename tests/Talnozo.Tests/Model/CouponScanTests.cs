@@ -16,12 +16,14 @@ public class CouponScanTests
         Assert.Equal(name, CouponScan.CreateCouponScanName(scan.Id, scan.Type, scan.Number, scan.Extension));
     }
 
-    [Fact]
-    public void OldName_IsParsedAsStudent()
+    [Theory]
+    [InlineData("42-318--Dupont Jean-2-recto.jpg", 2)]
+    [InlineData("42-318--Dupont Jean-12-recto.jpg", 12)]
+    public void OldName_IsParsedAsStudent(string name, int number)
     {
-        var scan = new CouponScan(new FileInfo("42-318--Dupont Jean-2-recto.jpg"));
+        var scan = new CouponScan(new FileInfo(name));
         Assert.True(scan.IsParsed);
-        Assert.Equal((42, typeof(Student), 2), (scan.Id, scan.Type, scan.Number));
+        Assert.Equal((42, typeof(Student), number), (scan.Id, scan.Type, scan.Number));
     }
 
     [Fact]
@@ -50,5 +52,20 @@ public class CouponScanTests
         Assert.Equal("coupon", File.ReadAllText(scan.File.FullName));
         Assert.Equal(replace ? "coupon" : "ancien coupon plus long", File.ReadAllText(temp.Path("tally", "5-e-1.jpg")));
         Assert.False(File.Exists(source));
+    }
+
+    [Fact]
+    public void ChangeFileFromProperties_FailedMove_ReleasesTheSource()
+    {
+        using var temp = new TempFolder();
+        File.WriteAllText(temp.Path("fichier"), "pas un dossier");
+        var source = temp.Path("scan 0001.jpg");
+        File.WriteAllText(source, "coupon");
+        var scan = new CouponScan(new FileInfo(source)) { Id = 5, Type = typeof(Student), Directory = new DirectoryInfo(temp.Path("fichier", "tally")) };
+
+        Assert.ThrowsAny<IOException>(() => scan.ChangeFileFromProperties(false, true, null));
+
+        // no stream left open on the scan: it can be opened for itself alone
+        using (File.Open(source, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
     }
 }

@@ -24,4 +24,11 @@ public class PhotoTests
         Assert.Equal(rotated, photo.IsThumbnailRotated);
         Assert.Equal(new PhotoSize(thumbWidth, thumbHeight), photo.ThumbnailSize);
     }
+
+    [Fact]
+    public void FileInSiblingFolderStartingWithTheRootName_IsRefused()
+    {
+        var shooting = new Shooting { RootDirectory = new DirectoryInfo(Path.Combine(Path.GetTempPath(), "shooting")) };
+        Assert.Throws<NotInRootDirectoryException>(() => new Photo(new FileInfo(Path.Combine(Path.GetTempPath(), "shooting 2", "a.jpg")), shooting));
+    }
 }
