@@ -34,10 +34,13 @@ public class FakeDialogService : IDialogService
     public DialogServiceResponse DefaultAnswer { get; set; } = DialogServiceResponse.Yes;
     public FileInfo? SaveFileAnswer { get; set; }
     public List<(string Title, string Message)> Shown { get; } = new();
+    /// <summary>What the user does while a question is shown</summary>
+    public Action? WhileAsking { get; set; }
 
     private DialogServiceResponse Answer(string title, string message)
     {
         Shown.Add((title, message));
+        WhileAsking?.Invoke();
         return Answers.Count > 0 ? Answers.Dequeue() : DefaultAnswer;
     }
 

@@ -29,7 +29,7 @@ public class ArchiveService : IArchiveService
     }
     public const string ArchivePathSettingKey = "ArchivePath";
 
-    private record struct FileCopy(FileInfo SourceFile, DirectoryInfo DestinationDirectory, IOException Exception = null)
+    private record struct FileCopy(FileInfo SourceFile, DirectoryInfo DestinationDirectory, Exception Exception = null)
     {
         public FileInfo DestinationFile => new FileInfo(Path.Combine(DestinationDirectory.FullName, SourceFile.Name));
 
@@ -68,12 +68,13 @@ public class ArchiveService : IArchiveService
     private readonly IDialogService _dialogService;
 
     private DirectoryInfo _archiveDirectory;
+    private Task _loadConfig;
 
     public ArchiveService(ILogger<ArchiveService> logger, IDataService dataService, ITaskWatcherService taskWatcherService, IDialogService dialogService)
     {
         _logger = logger;
         _dataService = dataService;
-        LoadConfigFromDbAsync();
+        _loadConfig = LoadConfigFromDbAsync();
         _taskWatcherService = taskWatcherService;
         _dialogService = dialogService;
     }
@@ -99,6 +100,7 @@ public class ArchiveService : IArchiveService
             g.Value = directory.FullName;
         }
         _archiveDirectory = directory;
+        _loadConfig = Task.CompletedTask;
         await _dataService.SaveDataAsync();
         
     }
@@ -107,16 +109,11 @@ public class ArchiveService : IArchiveService
     {
         if (!_dataService.IsReady)
         {
-            _dataService.StateChanged += async (object s, EventArgs e) =>
-            {
-                await LoadConfigFromDbAsync();
-            };
+            _dataService.StateChanged -= OnDataServiceStateChanged;
+            _dataService.StateChanged += OnDataServiceStateChanged;
             return;
         }
-        _dataService.StateChanged -= async (object s, EventArgs e) =>
-        {
-            await LoadConfigFromDbAsync();
-        };
+        _dataService.StateChanged -= OnDataServiceStateChanged;
 
         var context = await _dataService.GetCurrentDbContextAsync();
         var g = await context.GlobalSettings.FirstOrDefaultAsync(s => s.Key == ArchivePathSettingKey);
@@ -130,6 +127,9 @@ public class ArchiveService : IArchiveService
             _archiveDirectory = new DirectoryInfo(g.Value);
         }
     }
+
+
+    private async void OnDataServiceStateChanged(object s, EventArgs e) => await LoadConfigFromDbAsync();
 
 
     private static async Task WriteLogFile(FileInfo logFile, IEnumerable<FileCopy> copyToLog)
@@ -165,7 +165,9 @@ public class ArchiveService : IArchiveService
     public bool FastArchivageCheck(Shooting shooting)
     {
         if (_archiveDirectory?.FullName == null || shooting.RootDirectory == null) return false;
-        return shooting.RootDirectory.FullName.ToLower().Contains(_archiveDirectory.FullName.ToLower());
+        string archivePath = _archiveDirectory.FullName.ToLower();
+        if (!Path.EndsInDirectorySeparator(archivePath)) archivePath += Path.DirectorySeparatorChar;
+        return (shooting.RootDirectory.FullName.ToLower() + Path.DirectorySeparatorChar).StartsWith(archivePath, StringComparison.Ordinal);
     }
 
 
@@ -227,6 +229,7 @@ public class ArchiveService : IArchiveService
     public async Task ArchiveShooting(Shooting shooting)
     {
         #region Check shooting validity
+        await _loadConfig; // archive path loaded, or the loading's failure
         if (shooting.RootDirectory == null || !shooting.RootDirectory.Exists)
             throw new InvalidRootDirectoryException();
         if (State != ConfigPathStateOk)
@@ -254,7 +257,7 @@ public class ArchiveService : IArchiveService
         {
             messageBeforeReportAndQuit = "Archive_Error_SourceNotFound";
         }
-        if (sourceLowerCopies != null)
+        else if (sourceLowerCopies != null)
         {
             messageBeforeReportAndQuit = "Archive_Error_SourceIsLower";
         }
@@ -306,7 +309,7 @@ public class ArchiveService : IArchiveService
         #endregion
         #region Second check of sources and destination files
         var postCheckCopyList = PrepareCopyListFromDirectories(shooting.RootDirectory, archiveSubDirectory);
-        var postCheckGroups = preCheckCopyList.GroupBy(c => c.State).ToDictionary(g => g.Key, g => g.ToList());
+        var postCheckGroups = postCheckCopyList.GroupBy(c => c.State).ToDictionary(g => g.Key, g => g.ToList());
 
         var postCheck_noSourceCopies = postCheckGroups.ContainsKey(CopyState.sourceNotFound) ? postCheckGroups[CopyState.sourceNotFound] : null;
         var postCheck_sourceLowerCopies = postCheckGroups.ContainsKey(CopyState.sourceSizeLower) ? postCheckGroups[CopyState.sourceSizeLower] : null;
@@ -337,7 +340,7 @@ public class ArchiveService : IArchiveService
         if (postCheck_messageBeforeReportAndQuit != null)
         {
             var postErrorLogFile = new FileInfo(Path.Combine(shooting.RootDirectory.FullName, "Archive_PostCheck_Errors.log"));
-            await WriteLogFile(postErrorLogFile, preCheckCopyList.Where(c => c.State != CopyState.identical));
+            await WriteLogFile(postErrorLogFile, postCheckCopyList.Where(c => c.State != CopyState.identical));
 
             _logger.LogError("Archiving throw exception with some file : {type}", postCheck_messageBeforeReportAndQuit);
             throw new ArchiveServiceCopiesFailedException(postErrorLogFile, postCheck_messageBeforeReportAndQuit);
@@ -370,7 +373,7 @@ public class ArchiveService : IArchiveService
                 {
                     CopyFile(copy.SourceFile, copy.DestinationDirectory);
                 }
-                catch (IOException e)
+                catch (Exception e) when (e is IOException or UnauthorizedAccessException)
                 {
                     _logger.LogError(e, "Archiving file failed : {file} ; {message}", copy.SourceFile, e.Message);
                     copy.Exception = e;

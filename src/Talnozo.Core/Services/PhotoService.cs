@@ -68,7 +68,7 @@ public class PhotoService : IPhotoService {
                   }
 
                   photo.ThumbnailFile.Directory.Create();
-                  using (var output = photo.ThumbnailFile.OpenWrite()) pipe.WriteOutput(output);
+                  using (var output = photo.ThumbnailFile.Create()) pipe.WriteOutput(output);
                   
                   using var fileStream = photo.ThumbnailFile.OpenRead();
                   using var sourceBitmap = SkiaSharp.SKBitmap.Decode(fileStream);
@@ -79,13 +79,13 @@ public class PhotoService : IPhotoService {
 
             public async Task UpdatePhotoFromFile(Photo photo)
             {
-                  if (_pendingTask.ContainsKey(photo)) {
-                        await _pendingTask[photo];
-                        return;
-                    }
                   var task = new Task<Photo>(() => UpdatePhotoFromFileCore(photo), CancellationToken.None,
                                              TaskCreationOptions.DenyChildAttach);
-                  _pendingTask.TryAdd(photo, task);
+                  Task pendingTask = _pendingTask.GetOrAdd(photo, task);
+                  if (pendingTask != task) {
+                        await pendingTask;
+                        return;
+                    }
 
                         _taskWatcherService.Add(task);
                         await _semaphore.WaitAsync();

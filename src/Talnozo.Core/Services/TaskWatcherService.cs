@@ -65,7 +65,7 @@ namespace Talnozo.Core.Services
 
         public async void Add(Task task, bool isIndeterminate)
         {
-            lock (this.IndeterminateTasks) IndeterminateTasks.Add(task);
+            if (isIndeterminate) lock (this.IndeterminateTasks) IndeterminateTasks.Add(task);
             this.Add(task);
             try
             {

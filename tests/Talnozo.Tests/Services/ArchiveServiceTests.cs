@@ -1,3 +1,5 @@
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging.Abstractions;
 using Talnozo.Core.Contracts.Services;
 using Talnozo.Core.Services;
@@ -73,6 +75,19 @@ public class ArchiveServiceTests
         shooting.RootDirectory = archive.CreateSubdirectory("2024-05-10 - Lyon - Jules Ferry");
 
         await Assert.ThrowsAsync<RootFolderAlreadyArchivedException>(() => service.ArchiveShooting(shooting));
+        // a sibling folder whose name starts with the archive's is not in it
+        Assert.False(service.FastArchivageCheck(new Shooting { RootDirectory = new DirectoryInfo(archive.FullName + " 2023") }));
+    }
+
+    [Fact]
+    public async Task ArchiveShooting_ArchivePathLoadingFailed_ThrowsItsFailure()
+    {
+        using var temp = new TempFolder();
+        var (data, shooting, _) = await Prepare(temp);
+        await using (var context = TestDatabase.OpenContext(temp.Path("talnozo.db")))
+            await context.Database.ExecuteSqlRawAsync("DROP TABLE GlobalSettings");
+
+        await Assert.ThrowsAsync<SqliteException>(() => NewService(data).ArchiveShooting(shooting));
     }
 
     [Theory]
@@ -94,6 +109,23 @@ public class ArchiveServiceTests
         // the update question is asked only when some files are archived and others not
         Assert.Equal(archivedA == "same" ? ["Archive_Updatable_Choice"] : [], _dialogs.Shown.Select(s => s.Message));
         Assert.False(Directory.Exists(Path.Combine(copy.FullName, "Classes")));
+        Assert.Equal(temp.Path("root"), shooting.RootDirectory!.FullName);
+    }
+
+    [Fact]
+    public async Task ArchiveShooting_FileAddedDuringTheQuestion_FailsThePostCheck()
+    {
+        using var temp = new TempFolder();
+        var (data, shooting, archive) = await Prepare(temp);
+        var service = await Configured(data, archive);
+        var copy = archive.CreateSubdirectory("2024-05-10 - Lyon - Jules Ferry");
+        File.WriteAllText(Path.Combine(copy.FullName, "a.jpg"), "photo a");
+        _dialogs.WhileAsking = () => File.WriteAllText(temp.Path("root", "c.jpg"), "photo c");
+
+        var e = await Assert.ThrowsAsync<ArchiveServiceCopiesFailedException>(() => service.ArchiveShooting(shooting));
+
+        Assert.Equal(("Archive_Updatable", temp.Path("root", "Archive_PostCheck_Errors.log")), (e.Message, e.LogFile!.FullName));
+        Assert.Contains("c.jpg", File.ReadAllText(e.LogFile.FullName));
         Assert.Equal(temp.Path("root"), shooting.RootDirectory!.FullName);
     }
 }

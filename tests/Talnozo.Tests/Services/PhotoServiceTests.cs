@@ -37,9 +37,12 @@ public class PhotoServiceTests
         var file = grey ? Jpeg(temp.Path("Eleves", "a b.jpg"), 400, 300, new(90, 90, 90), new(200, 200, 200))
                         : Jpeg(temp.Path("Eleves", "a b.jpg"), 400, 300, Red, Blue);
         var (photo, service) = Make(temp, file);
+        Directory.CreateDirectory(photo.ThumbnailFile.DirectoryName!);
+        File.WriteAllBytes(photo.ThumbnailFullName, new byte[200_000]); // an earlier, larger thumbnail
 
         await service.UpdatePhotoFromFile(photo);
 
+        Assert.True(photo.ThumbnailFile.Length < 200_000);
         Assert.Equal(new PhotoSize(400, 300), photo.Size);
         Assert.Equal(temp.Path("Resized_Photos", "Eleves_a-b_jpg_200x150.jpg"), photo.ThumbnailFile.FullName);
         using var thumbnail = SKBitmap.Decode(photo.ThumbnailFile.FullName);
