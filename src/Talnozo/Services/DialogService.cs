@@ -122,6 +122,10 @@ internal class DialogService : IDialogService {
         var dialog = new FolderPicker();
         FixFilePicker(dialog);
 
+        if (defaultDirectory is not null) {
+            StartDirectoryWorkAround(defaultDirectory);
+        }
+
         dialog.FileTypeFilter.Add("*");
 
         var result = await dialog.PickSingleFolderAsync();

@@ -48,11 +48,12 @@ public class ScannedCouponService : IScannedCouponService
     {
         if(!_dataService.IsReady)
         {
-            _dataService.StateChanged += async (s, e) => await InitScanPath();
+            _dataService.StateChanged -= OnDataServiceStateChanged;
+            _dataService.StateChanged += OnDataServiceStateChanged;
             return;
         }
 
-        _dataService.StateChanged -= async (s, e) => await InitScanPath();
+        _dataService.StateChanged -= OnDataServiceStateChanged;
 
         var context = await _dataService.GetCurrentDbContextAsync();
 
@@ -63,6 +64,8 @@ public class ScannedCouponService : IScannedCouponService
             ScanDirectory = new DirectoryInfo(setting.Value);
         }        
     }
+
+    private async void OnDataServiceStateChanged(object? sender, EventArgs e) => await InitScanPath();
 
     public async Task SetScanDirectoryConfigToDb(DirectoryInfo directory)
     {
@@ -410,7 +413,7 @@ public class ScannedCouponService : IScannedCouponService
 
             if (String.IsNullOrEmpty(result)) return null;
 
-            var uri = new Uri(result);
+            if (!Uri.TryCreate(result, UriKind.Absolute, out var uri)) return null;
 
             var query = HttpUtility.ParseQueryString(uri.Query);
 

@@ -82,7 +82,13 @@ public class SettingsViewModel : ObservableRecipient
     public string DatabaseFilePath
     {
         get => _databaseFilePath;
-        set => SetProperty(ref _databaseFilePath, value);
+        set
+        {
+            if (SetProperty(ref _databaseFilePath, value))
+            {
+                ResetDatabasePathCommand.NotifyCanExecuteChanged();
+            }
+        }
     }
 
     public string DatabaseState

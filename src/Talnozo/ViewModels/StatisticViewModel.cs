@@ -220,7 +220,7 @@ public class StatisticViewModel : ListDetailViewModelBase<OrderGroup>
                 "School" => s => s.Model.Shooting.School.NormedTitle,
                 "Amount" => s => s.Model.B2CTotal,
                 "SchoolAmount" => s => s.SchoolPart,
-                "PhotographAmount" => s => s.Model.B2BTotal,
+                "PhotographAmount" => s => s.PhotographPart,
                 "StudentQuantity" => s => s.StudentCount,
                 "OrderingPercent" => s => s.OrderingPercent,
                 "OrderingAverage" => s => s.OrderingAverage,

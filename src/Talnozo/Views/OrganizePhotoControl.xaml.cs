@@ -53,6 +53,7 @@ public sealed partial class OrganizePhotoControl : UserControl
             return;
         if (_draggedPhotoGroup == null) // because this methode is call twice 
             e.Items.Cast<Photo>().ToList().ForEach(p => source.Remove(p));
+        else if (e.DropResult == Windows.ApplicationModel.DataTransfer.DataPackageOperation.None) _draggedPhotoGroup = null; // dropped nowhere
     }
     private void ListView_DragItemsCompleted_StudentGroup(ListViewBase sender, DragItemsCompletedEventArgs e)
     {
@@ -60,6 +61,7 @@ public sealed partial class OrganizePhotoControl : UserControl
             return;
         if (_draggedStudentGroup == null) // because this methode is call twice 
             e.Items.Cast<StudentGroup>().ToList().ForEach(s => source.Remove(s));
+        else if (e.DropResult == Windows.ApplicationModel.DataTransfer.DataPackageOperation.None) _draggedStudentGroup = null; // dropped nowhere
     }
     private void ListView_Drop_GroupPhoto(object sender, Microsoft.UI.Xaml.DragEventArgs e)
     {

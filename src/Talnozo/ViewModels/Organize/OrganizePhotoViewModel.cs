@@ -82,7 +82,9 @@ namespace Talnozo.ViewModels
 
             foreach (Photo p in photos)
             {
-                int i = int.Parse(regex.Match(p.Name).Groups[1].Value);
+                Match match = regex.Match(p.Name);
+                if (!match.Success) continue; // no number, in no series
+                int i = int.Parse(match.Groups[1].Value);
                 index.Add(new(i, p));
             }
 
